@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using System.Configuration;
+
+namespace App {
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "12" +
+        ".0.0.0")]
+    internal sealed class AppSettings : global::System.Configuration.ApplicationSettingsBase {
+
+        private static AppSettings defaultInstance = ((AppSettings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new AppSettings())));
+        
+        public static AppSettings Instance {
+            get {
+                return defaultInstance;
+            }
+        }
+    }
+}
