@@ -56,7 +56,7 @@ namespace Arch.IO
         /// </summary>
         public IEnumerator<CSVRow> GetEnumerator()
         {
-            for (int i = this._csf.HeaderCount; i < this._csf.RowCount; i++)
+            for (int i = this._csf.HeaderRowCount; i < this._csf.RowCount; i++)
             {
                 yield return new CSVRow(this._csf) { Index = i };
             }

@@ -1,0 +1,11 @@
+namespace FormatConverter
+{
+	/// <summary>
+	/// セル範囲の向き
+	/// </summary>
+	public enum CellRangeDirection
+	{
+		Horizon,
+		Vertical,
+	}
+}
