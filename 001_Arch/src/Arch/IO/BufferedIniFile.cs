@@ -839,13 +839,13 @@ namespace Arch.IO
 			{
 				//名前の最後を検出
 				//これより空白を使用している文字列は対象外とする。
-				nameEnd = this.GetFirstCharLastIndex(line, " 　\t", line.IndexOf("="));
+				nameEnd = this.GetFirstCharLastIndex(line, " 　\t=", line.IndexOf("="));
 				
 				if(nameEnd != -1)
 				{
 					nameEnd = nameEnd + 1;
 					
-					valueStart = this.GetFirstCharIndex(line, " 　\t", nameEnd);
+					valueStart = this.GetFirstCharIndex(line, " 　\t=", nameEnd);
 					
 					//値が省略されている時は、
 					//ヌル文字を設定する。

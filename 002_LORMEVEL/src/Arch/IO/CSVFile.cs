@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Text;
 using System.IO;
@@ -601,10 +601,8 @@ namespace Arch.IO
 						// Null or empty cells are written as nothing between the commas.
 						if (!string.IsNullOrEmpty(cell))
 						{
-							// Only commas and quotes cause quoting. A cell containing a newline is
-							// written unquoted, so it will split into separate rows when read
-							// back.
-							if ((cell.Contains(',')) || (cell.Contains("\"")))
+							// Commas, quotes and line breaks cause quoting.
+							if ((cell.Contains(',')) || (cell.Contains("\"")) || (cell.Contains("\n")))
 								row_string.AppendFormat("\"{0}\"", cell.Replace("\"", "\"\""));
 							else
 								row_string.Append(cell);
