@@ -17,7 +17,7 @@ using System.Reflection;
 
 namespace Arch
 {
-	public static class Helper
+	public static partial class Helper
 	{
 		public const string 標準日付書式 = "yyyy/MM/dd";
 		public const string 標準日付曜日書式 = "yyyy/MM/dd (ddd)";
