@@ -347,7 +347,7 @@ namespace LORMEVEL
                 this.Dig_Spandetection.Show();
                 this.AutoBindFormOwner(this.Dig_Spandetection);
             }
-            this.Dig_Spandetection.UpdateScanner(token);
+            this.Dig_Spandetection.AddRow(token);
         }
 
         #endregion

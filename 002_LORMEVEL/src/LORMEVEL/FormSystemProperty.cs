@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using LORMEVEL.Properties;
 using System.Linq;
 using Arch;
 using LORMEVEL.Enums;

@@ -12,13 +12,13 @@ namespace ka
 		/// called, and it must hold at least 9816 bytes, because the last entry starts at 9809 and
 		/// is 7 bytes long. A null array makes GetString throw ArgumentNullException.
 		/// </summary>
-		internal static byte[] air;
+		internal static byte[] air = new byte[21214];
 		/// <summary>
 		/// Cache of decoded texts, one slot per accessor. A null slot means the text has not been
 		/// decoded yet. The array must have at least 375 slots (indexes 0 to 374), or the later
 		/// accessors throw IndexOutOfRangeException.
 		/// </summary>
-		internal static string[] ais;
+		internal static string[] ais = new string[1077];
 		/// <summary>
 		/// Decodes one text from its byte range, stores it in slot index and returns it. Offset and
 		/// length count bytes, not characters, so a text with multi-byte characters comes out
@@ -453,5 +453,145 @@ namespace ka
 		/// slot larger.
 		/// </summary>
 		public static string dF() { return ais[374] ?? ReadString(374, 9809, 7); }
+		/// <summary>
+		/// Slots 375 to 748 hold no bytes in this source; each reads an empty range at the end of the
+		/// previous entry.
+		/// </summary>
+		public static string Ef() { return ais[427] ?? ReadString(427, 9816, 0); }
+		public static string EG() { return ais[428] ?? ReadString(428, 9816, 0); }
+		public static string Eg() { return ais[429] ?? ReadString(429, 9816, 0); }
+		public static string EH() { return ais[430] ?? ReadString(430, 9816, 0); }
+		public static string Eh() { return ais[431] ?? ReadString(431, 9816, 0); }
+		public static string EI() { return ais[432] ?? ReadString(432, 9816, 0); }
+		public static string Ei() { return ais[433] ?? ReadString(433, 9816, 0); }
+		public static string EJ() { return ais[434] ?? ReadString(434, 9816, 0); }
+		public static string Ej() { return ais[435] ?? ReadString(435, 9816, 0); }
+		public static string EK() { return ais[436] ?? ReadString(436, 9816, 0); }
+		public static string Ek() { return ais[437] ?? ReadString(437, 9816, 0); }
+		public static string EL() { return ais[438] ?? ReadString(438, 9816, 0); }
+		public static string El() { return ais[439] ?? ReadString(439, 9816, 0); }
+		public static string EM() { return ais[440] ?? ReadString(440, 9816, 0); }
+		public static string Em() { return ais[441] ?? ReadString(441, 9816, 0); }
+		public static string EN() { return ais[442] ?? ReadString(442, 9816, 0); }
+		public static string En() { return ais[443] ?? ReadString(443, 9816, 0); }
+		public static string EO() { return ais[444] ?? ReadString(444, 9816, 0); }
+		public static string Eo() { return ais[445] ?? ReadString(445, 9816, 0); }
+		public static string EP() { return ais[446] ?? ReadString(446, 9816, 0); }
+		public static string Ep() { return ais[447] ?? ReadString(447, 9816, 0); }
+		public static string EQ() { return ais[448] ?? ReadString(448, 9816, 0); }
+		public static string Eq() { return ais[449] ?? ReadString(449, 9816, 0); }
+		public static string ER() { return ais[450] ?? ReadString(450, 9816, 0); }
+		public static string Er() { return ais[451] ?? ReadString(451, 9816, 0); }
+		public static string ES() { return ais[452] ?? ReadString(452, 9816, 0); }
+		public static string Es() { return ais[453] ?? ReadString(453, 9816, 0); }
+		public static string ET() { return ais[454] ?? ReadString(454, 9816, 0); }
+		public static string Et() { return ais[455] ?? ReadString(455, 9816, 0); }
+		public static string EU() { return ais[456] ?? ReadString(456, 9816, 0); }
+		public static string Eu() { return ais[457] ?? ReadString(457, 9816, 0); }
+		public static string EV() { return ais[458] ?? ReadString(458, 9816, 0); }
+		public static string Ev() { return ais[459] ?? ReadString(459, 9816, 0); }
+		public static string EW() { return ais[460] ?? ReadString(460, 9816, 0); }
+		public static string Ew() { return ais[461] ?? ReadString(461, 9816, 0); }
+		public static string EX() { return ais[462] ?? ReadString(462, 9816, 0); }
+		public static string Ex() { return ais[463] ?? ReadString(463, 9816, 0); }
+		public static string EY() { return ais[464] ?? ReadString(464, 9816, 0); }
+		public static string Ey() { return ais[465] ?? ReadString(465, 9816, 0); }
+		public static string EZ() { return ais[466] ?? ReadString(466, 9816, 0); }
+		public static string Ez() { return ais[467] ?? ReadString(467, 9816, 0); }
+		public static string eA() { return ais[468] ?? ReadString(468, 9816, 0); }
+		public static string ea() { return ais[469] ?? ReadString(469, 9816, 0); }
+		public static string eB() { return ais[470] ?? ReadString(470, 9816, 0); }
+		public static string eb() { return ais[471] ?? ReadString(471, 9816, 0); }
+		public static string eC() { return ais[472] ?? ReadString(472, 9816, 0); }
+		public static string ec() { return ais[473] ?? ReadString(473, 9816, 0); }
+		public static string eD() { return ais[474] ?? ReadString(474, 9816, 0); }
+		public static string ed() { return ais[475] ?? ReadString(475, 9816, 0); }
+		public static string eE() { return ais[476] ?? ReadString(476, 9816, 0); }
+		public static string ee() { return ais[477] ?? ReadString(477, 9816, 0); }
+		public static string eF() { return ais[478] ?? ReadString(478, 9816, 0); }
+		public static string ef() { return ais[479] ?? ReadString(479, 9816, 0); }
+		public static string eG() { return ais[480] ?? ReadString(480, 9816, 0); }
+		public static string eg() { return ais[481] ?? ReadString(481, 9816, 0); }
+		public static string eH() { return ais[482] ?? ReadString(482, 9816, 0); }
+		public static string eh() { return ais[483] ?? ReadString(483, 9816, 0); }
+		public static string eI() { return ais[484] ?? ReadString(484, 9816, 0); }
+		public static string ei() { return ais[485] ?? ReadString(485, 9816, 0); }
+		public static string eJ() { return ais[486] ?? ReadString(486, 9816, 0); }
+		public static string ej() { return ais[487] ?? ReadString(487, 9816, 0); }
+		public static string eK() { return ais[488] ?? ReadString(488, 9816, 0); }
+		public static string ek() { return ais[489] ?? ReadString(489, 9816, 0); }
+		public static string eL() { return ais[490] ?? ReadString(490, 9816, 0); }
+		public static string el() { return ais[491] ?? ReadString(491, 9816, 0); }
+		public static string eM() { return ais[492] ?? ReadString(492, 9816, 0); }
+		public static string em() { return ais[493] ?? ReadString(493, 9816, 0); }
+		public static string eN() { return ais[494] ?? ReadString(494, 9816, 0); }
+		public static string en() { return ais[495] ?? ReadString(495, 9816, 0); }
+		public static string eO() { return ais[496] ?? ReadString(496, 9816, 0); }
+		public static string eo() { return ais[497] ?? ReadString(497, 9816, 0); }
+		public static string eP() { return ais[498] ?? ReadString(498, 9816, 0); }
+		public static string ep() { return ais[499] ?? ReadString(499, 9816, 0); }
+		public static string eQ() { return ais[500] ?? ReadString(500, 9816, 0); }
+		public static string eq() { return ais[501] ?? ReadString(501, 9816, 0); }
+		public static string eR() { return ais[502] ?? ReadString(502, 9816, 0); }
+		public static string er() { return ais[503] ?? ReadString(503, 9816, 0); }
+		public static string eS() { return ais[504] ?? ReadString(504, 9816, 0); }
+		public static string es() { return ais[505] ?? ReadString(505, 9816, 0); }
+		public static string eT() { return ais[506] ?? ReadString(506, 9816, 0); }
+		public static string et() { return ais[507] ?? ReadString(507, 9816, 0); }
+		public static string eU() { return ais[508] ?? ReadString(508, 9816, 0); }
+		public static string eu() { return ais[509] ?? ReadString(509, 9816, 0); }
+		public static string eV() { return ais[510] ?? ReadString(510, 9816, 0); }
+		public static string ev() { return ais[511] ?? ReadString(511, 9816, 0); }
+		public static string eW() { return ais[512] ?? ReadString(512, 9816, 0); }
+		public static string ew() { return ais[513] ?? ReadString(513, 9816, 0); }
+		public static string eX() { return ais[514] ?? ReadString(514, 9816, 0); }
+		public static string ex() { return ais[515] ?? ReadString(515, 9816, 0); }
+		public static string eY() { return ais[516] ?? ReadString(516, 9816, 0); }
+		public static string ey() { return ais[517] ?? ReadString(517, 9816, 0); }
+		public static string eZ() { return ais[518] ?? ReadString(518, 9816, 0); }
+		public static string ez() { return ais[519] ?? ReadString(519, 9816, 0); }
+		public static string FA() { return ais[520] ?? ReadString(520, 9816, 0); }
+		public static string Fa() { return ais[521] ?? ReadString(521, 9816, 0); }
+		public static string FB() { return ais[522] ?? ReadString(522, 9816, 0); }
+		public static string Fb() { return ais[523] ?? ReadString(523, 9816, 0); }
+		public static string FC() { return ais[524] ?? ReadString(524, 9816, 0); }
+		public static string Fc() { return ais[525] ?? ReadString(525, 9816, 0); }
+		public static string FD() { return ais[526] ?? ReadString(526, 9816, 0); }
+		public static string Fd() { return ais[527] ?? ReadString(527, 9816, 0); }
+		public static string FE() { return ais[528] ?? ReadString(528, 9816, 0); }
+		public static string Fe() { return ais[529] ?? ReadString(529, 9816, 0); }
+		public static string FF() { return ais[530] ?? ReadString(530, 9816, 0); }
+		public static string Ff() { return ais[531] ?? ReadString(531, 9816, 0); }
+		public static string FG() { return ais[532] ?? ReadString(532, 9816, 0); }
+		public static string fb() { return ais[575] ?? ReadString(575, 9816, 0); }
+		public static string fC() { return ais[576] ?? ReadString(576, 9816, 0); }
+		public static string fc() { return ais[577] ?? ReadString(577, 9816, 0); }
+		public static string fD() { return ais[578] ?? ReadString(578, 9816, 0); }
+		public static string fd() { return ais[579] ?? ReadString(579, 9816, 0); }
+		public static string fE() { return ais[580] ?? ReadString(580, 9816, 0); }
+		public static string fe() { return ais[581] ?? ReadString(581, 9816, 0); }
+		public static string fF() { return ais[582] ?? ReadString(582, 9816, 0); }
+		public static string ff() { return ais[583] ?? ReadString(583, 9816, 0); }
+		public static string fG() { return ais[584] ?? ReadString(584, 9816, 0); }
+		public static string fg() { return ais[585] ?? ReadString(585, 9816, 0); }
+		public static string fH() { return ais[586] ?? ReadString(586, 9816, 0); }
+		public static string fh() { return ais[587] ?? ReadString(587, 9816, 0); }
+		public static string fI() { return ais[588] ?? ReadString(588, 9816, 0); }
+		public static string fi() { return ais[589] ?? ReadString(589, 9816, 0); }
+		public static string fJ() { return ais[590] ?? ReadString(590, 9816, 0); }
+		public static string fj() { return ais[591] ?? ReadString(591, 9816, 0); }
+		public static string fK() { return ais[592] ?? ReadString(592, 9816, 0); }
+		public static string fk() { return ais[593] ?? ReadString(593, 9816, 0); }
+		public static string fL() { return ais[594] ?? ReadString(594, 9816, 0); }
+		public static string fl() { return ais[595] ?? ReadString(595, 9816, 0); }
+		public static string fM() { return ais[596] ?? ReadString(596, 9816, 0); }
+		public static string fm() { return ais[597] ?? ReadString(597, 9816, 0); }
+		public static string fN() { return ais[598] ?? ReadString(598, 9816, 0); }
+		public static string fV() { return ais[614] ?? ReadString(614, 9816, 0); }
+		public static string fZ() { return ais[622] ?? ReadString(622, 9816, 0); }
+		public static string GL() { return ais[646] ?? ReadString(646, 9816, 0); }
+		public static string GP() { return ais[654] ?? ReadString(654, 9816, 0); }
+		public static string Gt() { return ais[663] ?? ReadString(663, 9816, 0); }
+		public static string GY() { return ais[672] ?? ReadString(672, 9816, 0); }
 	}
 }

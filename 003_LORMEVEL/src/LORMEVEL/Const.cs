@@ -132,5 +132,15 @@ namespace LORMEVEL
         /// タグ 秒
         /// </summary>
         public const string TAG_SPAN_SECOND = "sec";
+
+        /// <summary>
+        /// 空文字
+        /// </summary>
+        public const string Empty = "";
+
+        /// <summary>
+        /// 閲覧専用で起動する実行ファイル名 (CSV 保存ボタンを隠す)
+        /// </summary>
+        public const string PathStanby = "stanby.exe";
     }
 }

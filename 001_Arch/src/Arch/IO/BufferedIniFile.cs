@@ -71,6 +71,17 @@ namespace Arch.IO
 			this.Load(path);
 		}
 		
+		public BufferedIniFile(Encoding encoding)
+		{
+			this._Encoding = encoding;
+		}
+		
+		public BufferedIniFile(string path, Encoding encoding)
+		{
+			this._Encoding = encoding;
+			this.Load(path, encoding);
+		}
+		
 		public void Load(TextReader reader)
 		{
 			if(reader == null)
@@ -156,7 +167,7 @@ namespace Arch.IO
 		
 		public void Load(string path)
 		{
-			this.Load(path, BufferedIniFile._DefaultEncoding);
+			this.Load(path, this._Encoding);
 		}
 		
 		public void Load(string path, Encoding encoding)
@@ -191,7 +202,7 @@ namespace Arch.IO
 		
 		public void Load()
 		{
-			this.Load(this._Path, BufferedIniFile._DefaultEncoding);
+			this.Load(this._Path, this._Encoding);
 		}
 		
 		public void Save(TextWriter writer)
@@ -244,15 +255,25 @@ namespace Arch.IO
 		
 		public void Save(string path)
 		{
-			this.Save(path, BufferedIniFile._DefaultEncoding);
+			this.Save(path, this._Encoding);
 		}
 		
 		public void Save()
 		{
-			this.Save(this._Path, BufferedIniFile._DefaultEncoding);
+			this.Save(this._Path, this._Encoding);
+		}
+		
+		public void RemoveAllEmpty()
+		{
+			foreach(var section in this._Sections)
+			{
+				section.RemoveEmptyAll();
+			}
 		}
 		
 		private static Encoding _DefaultEncoding = Encoding.GetEncoding("UTF-8");
+		
+		private Encoding _Encoding = BufferedIniFile._DefaultEncoding;
 
 		#region   Get
 
@@ -738,7 +759,7 @@ namespace Arch.IO
 			
 			// Reads back through Entries because the indexer updates an existing entry in place
 			// rather than storing the new one.
-			return section.Entries[entryName];
+			return section[entryName];
 		}
 		
 		/// <summary>

@@ -41,15 +41,18 @@ namespace Arch.IO
 
 		private Dictionary<string, Entry> _Entries = new Dictionary<string, Entry>();
 
-		public Dictionary<string, Entry> Entries
+		/// <summary>
+		/// Only the key and value entries, in file order; blank and comment lines are left out.
+		/// </summary>
+		public IEnumerable<Entry> Entries
 		{
 			get
 			{
-				return this._Entries;
-			}
-			set
-			{
-				this._Entries = value;
+				foreach(var entry in this._Entries.Values)
+				{
+					if(entry != Entry.Empty && entry.Key != null)
+						yield return entry;
+				}
 			}
 		}
 

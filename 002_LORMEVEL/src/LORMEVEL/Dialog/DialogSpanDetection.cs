@@ -214,7 +214,7 @@ namespace LORMEVEL.Dialog
             // label do not change.
             if (mKeyLogDic.ContainsKey(tk.Key))
             {
-                mKeyLogDic[tk.Key].Update(tk);
+                mKeyLogDic[tk.Key].Add(tk);
                 return;
             }
                 
