@@ -13,16 +13,17 @@ namespace Arch
 		}
 
 		public static string[] SplitEscape(
-			string text, char separator, char quote, bool removeQuote, StringSplitOptions options)
+			string text, char separator, char quote, bool keepQuote, StringSplitOptions options)
 		{
 			var list = new List<string>();
 			bool is_quotation = false;
 			var sb = new StringBuilder();
 			// The quote character toggles quoted mode, and separators inside quotes are kept as text.
+			// Unless keepQuote is set, the quote characters themselves are dropped.
 			for(int i = 0; i < text.Length; i++) {
 				if(text[i] == quote) {
 					is_quotation = !is_quotation;
-					if(removeQuote)
+					if(!keepQuote)
 						continue;
 				}
 				if(text[i] == separator && !is_quotation) {

@@ -188,17 +188,16 @@ namespace LORMEVEL
                             if (grdSheet[col, row].Style.BackColor == Color.Lime)
                             {
                                 col_name = (col + 1).ToString();
-                                // Row numbers inside a group are separated by CRLF, not commas.
-                                // For column 2 with rows 3 and 5 marked, ColumnsText gets "2\r\n"
-                                // and RowsText gets "3\r\n5\r\n\r\n".
-                                rows_name += (row + 1).ToString() + "\r\n";
+                                // For column 2 with rows 3 and 5 marked, ColumnsText gets "2"
+                                // and RowsText gets "3,5".
+                                rows_name += (row + 1).ToString() + ",";
                             }
                         }
 
                         if (col_name != "")
                         {
-                            ColumnsText += col_name.TrimEnd(',') + "\r\n";
-                            RowsText += rows_name.TrimEnd(',') + "\r\n";
+                            ColumnsText += col_name.TrimEnd(',') + ",";
+                            RowsText += rows_name.TrimEnd(',') + ",";
 
                         }
                     }
@@ -217,13 +216,13 @@ namespace LORMEVEL
                             if (grdSheet[col, row].Style.BackColor == Color.Lime)
                             {
                                 rows_name = (row + 1).ToString();
-                                col_name += (col + 1).ToString() + "\r\n";
+                                col_name += (col + 1).ToString() + ",";
                             }
                         }
                         if (rows_name != "")
                         {
-                            RowsText += rows_name.TrimEnd(',') + "\r\n";
-                            ColumnsText += col_name.TrimEnd(',') + "\r\n";
+                            RowsText += rows_name.TrimEnd(',') + ",";
+                            ColumnsText += col_name.TrimEnd(',') + ",";
                         }
                     }
 

@@ -197,9 +197,9 @@ namespace LORMEVEL
             names.ForEach(f => header.Add(f));
             foreach (var item in Conversion.Items)
             {
-                var row = csv.Rows.Add();
-                row.Add(item.Code, item.Name, item.Unit, item.Kind, item.LastDate, item.DeleteKind, item.Max);
-                names.ForEach(f => row.Add(item.Attributes.First(f)?.Value ?? ""));
+                var values = new List<object> { item.Code, item.Name, item.Unit, item.Kind, item.LastDate, item.DeleteKind, item.Max };
+                values.AddRange(names.Select(f => item.Attributes.First(f)?.Value ?? ""));
+                SetRow(csv.Rows.Add(), values);
             }
             csv.Save(path, Const.FileEncode);
         }
@@ -214,17 +214,23 @@ namespace LORMEVEL
             var project = ProjectConfig.Current;
             foreach (var item in Conversion.Items)
             {
-                var row = csv.Rows.Add();
-                row.Add(Name, item.Code, item.Name, item.Unit, item.Kind, item.LastDate, item.DeleteKind, item.Max);
+                var values = new List<object> { Name, item.Code, item.Name, item.Unit, item.Kind, item.LastDate, item.DeleteKind, item.Max };
                 if (project.HasProjectCode)
-                    row.Add(item.ProjectCode);
+                    values.Add(item.ProjectCode);
                 foreach (var attribute in project.Attributes)
                 {
                     if (attribute.Name == TagName.PropertyProjectCode)
                         continue;
-                    row.Add(item.Attributes.First(attribute.Name)?.Value ?? "");
+                    values.Add(item.Attributes.First(attribute.Name)?.Value ?? "");
                 }
+                SetRow(csv.Rows.Add(), values);
             }
+        }
+
+        private static void SetRow(CSVRow row, List<object> values)
+        {
+            for (int i = 0; i < values.Count; i++)
+                row[i] = values[i];
         }
 
         /// <summary>
