@@ -8,6 +8,8 @@ using Arch.IO;
 using FormatConverter;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
 	public class ArchTests

@@ -82,19 +82,10 @@ namespace FileCollectionTool
 		{
 			var ini = new BufferedIniFile(Helper.GetEncoding(path));
 			var section = ini.GetSection("FileType");
-			section.Set("Snap", "Snap______*.txt");
-			section.Set("Sample", "Snap______*.txt");
-			section.Set("Event", "Event_____*.txt");
-			section.Set("サンプル1", "Samp_1___*.txt");
-			section.Set("サンプル2", "Samp_2___*.txt");
-			section.Set("サンプル3", "Samp_3___*.txt");
-			section.Set("サンプル4", "Samp_4___*.txt");
-			section.Set("サンプル5", "Samp_5___*.txt");
-			section.Set("サンプル6", "Samp_6___*.txt");
-			section.Set("サンプル7", "Samp_7___*.txt");
-			section.Set("サンプル8", "Samp_8___*.txt");
-			section.Set("サンプル9", "Samp_9___*.txt");
-			section.Set("サンプル10", "Samp_10__*.txt");
+			// Key: <span>_秒間隔|分間隔|時間間隔, value: pattern ending in "*" (the date follows it),
+			// files per day, data per file.
+			section.Set("1_分間隔", "Snap______*,1,1440");
+			section.Set("1_秒間隔", "Event_____*,24,3600");
 			ini.GetSection("SubConfig").Set("Logical_Address", "A");
 			ini.Save(path);
 		}
