@@ -25,7 +25,10 @@ namespace TalraFen {
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new TalraFen.FormMain());
+            // FormEnzan works on the current LORMEVEL project, loaded as LORMEVEL's FormMain loads it.
+            LORMEVEL.Global.Instance.Load_IniFile();
+            LORMEVEL.ProjectConfig.Current.LoadConversionTags();
+            Application.Run(new TalraFen.FormEnzan());
         }
 
         // 定义全局异常处理器

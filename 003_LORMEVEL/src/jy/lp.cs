@@ -10,19 +10,19 @@ namespace jy
 		/// accessor runs, because aks reads it without a null check. Each entry is addressed by a
 		/// byte offset and a byte count, not by character positions.
 		/// </summary>
-		internal static byte[] akq;
+		internal static byte[] akq = new byte[7607];
 		/// <summary>
 		/// Cache of decoded entries, one slot per accessor, indexed 0 to 374. It must be allocated
 		/// with at least 375 slots before the first call, or the accessors throw on the index. A
 		/// null slot means the entry has not been decoded yet.
 		/// </summary>
-		internal static string[] akr;
+		internal static string[] akr = new string[375];
 		/// <summary>
 		/// Decodes one entry from akq and stores it in its cache slot so later calls skip the
 		/// decoding. Both offset and length count bytes, and offset + length must not exceed
 		/// akq.Length, or GetString throws ArgumentOutOfRangeException.
 		/// </summary>
-		private static string aks(int index, int offset, int length)
+		internal static string aks(int index, int offset, int length)
 		{
 			// UTF-8 is variable width, so the returned string can have fewer characters than
 			// length bytes. A length of 0 yields an empty string rather than null.

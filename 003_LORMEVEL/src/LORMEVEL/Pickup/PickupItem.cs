@@ -14,6 +14,27 @@ namespace LORMEVEL.Pickup
     /// </summary>
     public class PickupItem
     {
+        public const string CAPTION_SYSTEM = "系統No";
+        public const string CAPTION_SYSTEM_NAME = "系統名";
+        public const string CAPTION_CODE = "コード";
+        public const string CAPTION_OUTPUT = "保存周期";
+        public const string CAPTION_SPAN = "集計周期";
+        public const string CAPTION_PICKUP = "ピックアップ";
+        public const string CAPTION_AVERAGE = "平均";
+        public const string CAPTION_SUM = "合計";
+        public const string CAPTION_CENTER = "中央";
+        public const string CAPTION_MAX = "最大";
+        public const string CAPTION_MIN = "最小";
+        public const string CAPTION_DIFF = "差分";
+        public const string PROPERTY_SPAN = "PickupSpan";
+        public const string PROPERTY_PICKUP = "IsPickup";
+        public const string PROPERTY_AVERAGE = "IsAverage";
+        public const string PROPERTY_SUM = "IsSum";
+        public const string PROPERTY_CENTER = "IsCenter";
+        public const string PROPERTY_MAX = "IsMax";
+        public const string PROPERTY_MIN = "IsMin";
+        public const string PROPERTY_DIFF = "IsDiff";
+
         private int systemNo;
         private int code;
         private PickupSource pickupSource;
