@@ -21,9 +21,9 @@ namespace LORMEVEL.Calc
         public const string CommonReader_ToStringFormat = "{0:yyyy/MM/dd} ({1} ファイル)";
         public const string Common_Load_Exp1 = "共通データファイルの名前が正しくありません。({0})";
         public const string Common_Load_Exp2 = "共通データファイルの周期が正しくありません。({0})";
-        public const string Common_Span_HourFormat = "{0}時間{1}";
-        public const string Common_Span_MinuteFormat = "{0}分{1}";
-        public const string Common_Span_SecondFormat = "{0}秒{1}";
+        public const string Common_Span_HourFormat = "{0}h{1}";
+        public const string Common_Span_MinuteFormat = "{0}m{1}";
+        public const string Common_Span_SecondFormat = "{0}s{1}";
         public const string Common_ToStringFormat = "{0:yyyy/MM/dd} {1} {2}";
     }
 

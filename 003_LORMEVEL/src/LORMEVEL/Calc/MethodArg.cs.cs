@@ -215,7 +215,7 @@ namespace LORMEVEL.Calc
         /// </summary>
         private void InitTagName(string tn)
         {
-            string[] arr = tn.Replace("【", string.Empty)
+            string[] arr = tn.Replace("[", string.Empty).Replace("]", string.Empty).Replace("【", string.Empty)
                              .Replace("】", string.Empty).Split(new char[] { '.' });
             try
             {
@@ -234,7 +234,7 @@ namespace LORMEVEL.Calc
                     CalcResultType = arr.Length < 3 ? CalcResultType.なし : parseCalcResultType(arr[2]);
                     // SpanString is never set on this branch, so the rebuilt name carries whatever
                     // SpanString held before.
-                    _TagNameSource = "【" + arr[0] + '.' + arr[1] + '.' + SpanString + "】";
+                    _TagNameSource = "[" + arr[0] + '.' + arr[1] + '.' + SpanString + "]";
                     _isCalcArg = true;
                 }
                 else
@@ -251,7 +251,7 @@ namespace LORMEVEL.Calc
                     // overwrites SpanString with the text before the offset.
                     SpanString = arr[2];
                     CalcResultType = arr.Length < 4 ? CalcResultType.なし : parseCalcResultType(arr[3]);
-                    _TagNameSource = "【" + arr[0] + '.' + arr[1] + '.' + SpanString + "】";
+                    _TagNameSource = "[" + arr[0] + '.' + arr[1] + '.' + SpanString + "]";
 
                 }
             }

@@ -44,9 +44,9 @@ namespace TalraFen.Models
 		{
 			get
 			{
-				// Example: system 2, code 15, span "1min" gives "2#15@1min", which must stay
-				// unique across the loaded data.
-				return string.Format("{0}#{1}@{2}", SystemNo, Code, Span);
+				// Example: system 2, code 15, span "10m" gives "[2.15.10m]", the form a formula
+				// tag takes (MethodArg.TagNameSource); it must stay unique across the loaded data.
+				return string.Format("[{0}.{1}.{2}]", SystemNo, Code, Span);
 			}
 		}
 
