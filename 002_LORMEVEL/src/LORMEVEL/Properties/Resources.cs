@@ -49,5 +49,7 @@ namespace LORMEVEL.Properties
 		internal const string SPAN_KEY_ID = "{0}:{1}";
 		internal const string SpanDetection_CSV_START_CELL = "{1}{0}";
 		internal const string TS = "DetectionCount";
+		internal const string ConversionFileManager_PROGRESS = "{0} の共通データを作成中...";
+		internal const string ConversionFileManager_TIME_STAMP_ERROR = "系統「{0}」のファイル「{1}」の {2} 行 {3} 列の時刻「{4}」が書式と合いません。\r\nはい: 以降も無視 / いいえ: この行を無視 / キャンセル: 中止";
 	}
 }
