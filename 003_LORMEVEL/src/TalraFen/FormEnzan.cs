@@ -133,8 +133,8 @@ namespace TalraFen
             CodeText = 1,
             Name = 2,
             Unit = 3,
-            Span = 4,
-            LastDate = 5,
+            Kind = 4,
+            Span = 5,
         }
 
         /// <summary>
@@ -494,8 +494,8 @@ namespace TalraFen
             cols.Add(col);
 
             col = new DataGridViewTextBoxColumn();
-            col.HeaderText = Text_df.strKind();
-            col.DataPropertyName = Text_df.strKindProperty();
+            col.HeaderText = Text_df.strSpan();
+            col.DataPropertyName = Text_df.strSpanProperty();
             col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             col.ReadOnly = true;
             col.Width = 70;
@@ -715,7 +715,7 @@ namespace TalraFen
                     case PickupSource.測定:
                         CommonDataModel common = m_common.Where(q => q.SystemNo == pick.SystemNo && q.Code == pick.Code).FirstOrDefault();
 
-                        if (common == null) return;
+                        if (common == null) continue;
 
                         model.SystemNo = common.SystemNo;
                         model.SystemName = common.SystemName;
@@ -1207,7 +1207,7 @@ namespace TalraFen
                 strChange == Text_df.strIsDiffText())
             {
                 // A true flag is painted in the legend label's colour, and the text is replaced.
-                e.CellStyle.BackColor = ((bool)e.Value) ? lblPickupColor.BackColor : Color.White;
+                e.CellStyle.BackColor = bool.Parse(e.Value.ToString()) ? lblPickupColor.BackColor : Color.White;
                 // Giving the selected state the same colour keeps the flag visible while the row
                 // is selected.
                 e.CellStyle.SelectionBackColor = e.CellStyle.BackColor;
@@ -2041,9 +2041,9 @@ namespace TalraFen
 
             string attribute = Text_df.str255();
 
-            // The fixed columns SystemNoText to LastDate are found by enum name. Any higher index
+            // The fixed columns SystemNoText to Span are found by enum name. Any higher index
             // is either the project code column or an attribute.
-            if (type >= CommonPropertyFilterType.SystemNoText && type <= CommonPropertyFilterType.LastDate)
+            if (type >= CommonPropertyFilterType.SystemNoText && type <= CommonPropertyFilterType.Span)
             {
                 attribute = type.ToString();
             }
@@ -2076,7 +2076,7 @@ namespace TalraFen
 
             string attribute = Text_df.str255();
 
-            if (type >= CommonPropertyFilterType.SystemNoText && type <= CommonPropertyFilterType.LastDate)
+            if (type >= CommonPropertyFilterType.SystemNoText && type <= CommonPropertyFilterType.Span)
             {
                 attribute = type.ToString();
             }

@@ -170,24 +170,30 @@ namespace LORMEVEL.Calc
                 return;
 
             // Data is stored as text; types not listed here, including なし, leave Data unchanged.
+            // The daily types take the same aggregate over their daily cycle.
             switch (_CalcResultType)
             {
                 case CalcResultType.平均:
+                case CalcResultType.DailyAverage:
                     _Data = result.Average.ToString();
                     break;
                 case CalcResultType.合計:
+                case CalcResultType.DailySum:
                     _Data = result.Sum.ToString();
                     break;
                 case CalcResultType.中央:
                     _Data = result.Center.ToString();
                     break;
                 case CalcResultType.最大:
+                case CalcResultType.DailyMAX:
                     _Data = result.Max.ToString();
                     break;
                 case CalcResultType.最小:
+                case CalcResultType.DailyMIN:
                     _Data = result.Min.ToString();
                     break;
                 case CalcResultType.差分:
+                case CalcResultType.DailyDiffs:
                     _Data = result.Diff.ToString();
                     break;
             }

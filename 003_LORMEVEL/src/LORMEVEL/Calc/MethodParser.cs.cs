@@ -432,9 +432,9 @@ namespace LORMEVEL.Calc
             object value = stack.Pop();
 
             double d;
-            // Non-numeric results become null, except the texts "null" and "ng", which pass
-            // through.
-            if (value != null && value.ToString().ToLower() != "null" && value.ToString().ToLower() != "ng"
+            // Non-numeric results become null, except comparison results and the texts "null" and
+            // "ng", which pass through.
+            if (value != null && !(value is bool) && value.ToString().ToLower() != "null" && value.ToString().ToLower() != "ng"
                 && !double.TryParse(value.ToString(), out d))
             {
                 value = null;
