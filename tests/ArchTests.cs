@@ -109,9 +109,9 @@ namespace Tests
 			SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
 			var done = new ManualResetEventSlim();
 			string result = null;
-			new ProgressObserver().StartAsync(() => { }).Complete(o => result = "complete").Catch(o => result = "catch").Next(o => done.Set());
+			new ProgressObserver().StartAsync(() => Thread.Sleep(20)).Complete(o => result = o.ElapsedString).Catch(o => result = "catch").Next(o => done.Set());
 			Assert.True(done.Wait(5000));
-			Assert.Equal("complete", result);
+			Assert.Matches(@"^\d+ミリ秒$", result);
 
 			done.Reset();
 			new ProgressObserver().StartAsync(() => throw new InvalidOperationException("bad")).Complete(o => result = "complete").Catch(o => result = o.Message).Next(o => done.Set());

@@ -886,32 +886,32 @@ namespace Arch
 
             if (hour > 0)
             {
-                result += string.Format("{0}強苓", hour);
+                result += string.Format("{0}時間", hour);
             }
             if (min > 0)
             {
                 // A space is added only when a part has already been written, so there is never a
                 // leading or doubled space.
                 if (!string.IsNullOrEmpty(result)){result += " ";}
-                result += string.Format("{0}分苓", min);
+                result += string.Format("{0}分", min);
             }
             if (sec > 0)
             {
                 if (!string.IsNullOrEmpty(result)){result += " ";}
-                result += string.Format("{0}秒苓", sec);
+                result += string.Format("{0}秒", sec);
             }
             // With IsMillisecond false, milliseconds are left out. A span shorter than one second
             // then falls through to the fallback below.
             if (ms > 0 && IsMillisecond)
             {
                 if (!string.IsNullOrEmpty(result)){result += " ";}
-                result += string.Format("{0}環苓", ms);
+                result += string.Format("{0}ミリ秒", ms);
             }
             // This applies when every shown component is zero, such as a zero span or a days-only
             // span, so the text is never empty.
             if (string.IsNullOrEmpty(result))
             {
-                result += "0潰";
+                result += "0秒";
             }
             return result;
         }
