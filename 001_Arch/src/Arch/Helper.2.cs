@@ -1,6 +1,5 @@
 using System;
-using System.Collections.Generic;
-using System.Text;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Arch
@@ -12,32 +11,18 @@ namespace Arch
 			return control.BeginInvoke(action);
 		}
 
+		/// <summary>
+		/// Splits like Splitダブルクォーテーション with the given quote character; unless keepQuote is
+		/// set, the quote characters themselves are dropped.
+		/// </summary>
 		public static string[] SplitEscape(
 			string text, char separator, char quote, bool keepQuote, StringSplitOptions options)
 		{
-			var list = new List<string>();
-			bool is_quotation = false;
-			var sb = new StringBuilder();
-			// The quote character toggles quoted mode, and separators inside quotes are kept as text.
-			// Unless keepQuote is set, the quote characters themselves are dropped.
-			for(int i = 0; i < text.Length; i++) {
-				if(text[i] == quote) {
-					is_quotation = !is_quotation;
-					if(!keepQuote)
-						continue;
-				}
-				if(text[i] == separator && !is_quotation) {
-					list.Add(sb.ToString());
-					sb.Length = 0;
-				} else {
-					sb.Append(text[i]);
-				}
-			}
-			list.Add(sb.ToString());
+			var list = Splitダブルクォーテーション(text, separator, quote, !keepQuote);
 			if(options == StringSplitOptions.RemoveEmptyEntries)
-				list.RemoveAll(string.IsNullOrEmpty);
+				return list.Where(f => !string.IsNullOrEmpty(f)).ToArray();
 
-			return list.ToArray();
+			return list;
 		}
 
 		public static bool IsLastDayInMonth(DateTime date)

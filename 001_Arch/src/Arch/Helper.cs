@@ -1319,6 +1319,12 @@ namespace Arch
 		public static string[] Splitダブルクォーテーション(
 			string text, char separator, bool removeD)
 		{
+			return Splitダブルクォーテーション(text, separator, '"', removeD);
+		}
+
+		public static string[] Splitダブルクォーテーション(
+			string text, char separator, char quote, bool removeD)
+		{
 			var list = new List<string>();
 			bool is_quotation = false;
 			var sb = new StringBuilder();
@@ -1327,7 +1333,7 @@ namespace Arch
 			// Example: a,"b,c" splits into a and "b,c". A trailing empty field is not added, so
 			// "a," yields a single field.
 			for(int i = 0; i < text.Length; i++) {
-				if(text[i] == '"') {
+				if(text[i] == quote) {
 					is_quotation = !is_quotation;
 					if(removeD)
 						continue;
