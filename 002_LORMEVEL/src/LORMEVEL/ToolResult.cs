@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using LORMEVEL.Enums;
 using LORMEVEL.Properties;
@@ -39,7 +40,7 @@ namespace LORMEVEL
             ToolResultType type;
             if (lines.Length > 0 && Enum.TryParse(lines[0], out type))
                 result.ResultType = type;
-            result.Message = string.Join(Environment.NewLine, lines, Math.Min(1, lines.Length), Math.Max(0, lines.Length - 1));
+            result.Message = string.Join(Environment.NewLine, lines.Skip(1));
             return result;
         }
 
