@@ -105,10 +105,10 @@ namespace Arch.Collections.Generic
 			{
 				try
 				{
-					// FileShare.None fails while any other process has the file open, so each
-					// attempt can throw. Each failure waits one second, so up to five seconds in
+					// FileShare.ReadWrite allows opening while another process has the file open,
+					// but an attempt can still throw. Each failure waits one second, so up to five seconds in
 					// total.
-					if ((fs = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.None)) != null) break;
+					if ((fs = File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) != null) break;
 				}
 				catch
 				{
