@@ -170,16 +170,23 @@ namespace Arch.Diagnostics
 				flag = false;
 			}
 			
-			// Also looks up the first process with this name by its top-level window; the result
-			// here replaces the earlier one.
-			IntPtr handle = FindMainWindow(name);
-			
-			if(WinApi.User32.IsIconic(handle))
+			// If that fails, also looks up the target process by its top-level window and tries
+			// that window.
+			if(flag == false && targetProcess != null)
 			{
-				WinApi.User32.ShowWindowAsync(handle, WinApi.User32.SW.SW_RESTORE);
+				EnumThreadWindowsCallBackStruct e = new EnumThreadWindowsCallBackStruct(targetProcess);
+				
+				WinApi.User32.EnumWindows(new WinApi.User32.EnumWindowCallBack(e.EnumerateWindowHandle), 0);
+				
+				IntPtr handle = e.HandleWindow;
+				
+				if(WinApi.User32.IsIconic(handle))
+				{
+					WinApi.User32.ShowWindowAsync(handle, WinApi.User32.SW.SW_RESTORE);
+				}
+				
+				flag = WinApi.User32.SetForegroundWindow(handle);
 			}
-			
-			flag = WinApi.User32.SetForegroundWindow(handle);
 			
 			return flag;
 		}
@@ -192,8 +199,8 @@ namespace Arch.Diagnostics
 			
 			foreach(var workProcess in workProcesses)
 			{
-				// May return the current process itself, since it is not excluded.
-				if(workProcess.ProcessName == processName)
+				// Skips the current process itself.
+				if(workProcess.ProcessName == processName && workProcess.Id != currentProcess.Id)
 				{
 					result = workProcess;
 					
