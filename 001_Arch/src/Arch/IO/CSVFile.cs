@@ -44,9 +44,9 @@ namespace Arch.IO
 			get
 			{
 				List<string> reuslt = new List<string>();
-				int columncount = 0;
-				// If the name is not found, columncount stays 0 and the first column is returned
-				// silently. Row 0, the header, is not included in the result.
+				int columncount = -1;
+				// If the name is not found, an empty list is returned. Row 0, the header, is not
+				// included in the result.
 				for (int i = 0; i < this.ColumnCount; i++)
 				{
 					if (this._Cells[0][i] == name)
@@ -55,6 +55,7 @@ namespace Arch.IO
 						break;
 					}
 				}
+				if (columncount == -1) return reuslt;
 				for (int i = 1; i < this._Cells.Count; i++)
 				{
 					reuslt.Add(this._Cells[i][columncount]);
@@ -434,9 +435,8 @@ namespace Arch.IO
 						if (i != 0) sb.Append(',');
 						if (!string.IsNullOrEmpty(row[i]))
 						{
-							// Only cells that contain a comma are quoted. Quotes or newlines in
-							// other cells are written as-is.
-							if (row[i].Contains(','))
+							// Cells that contain a comma, a quote or a line break are quoted.
+							if (row[i].Contains(',') || row[i].Contains('"') || row[i].Contains('\n') || row[i].Contains('\r'))
 								sb.AppendFormat(LocalizedStrings.DoubleQuotation, row[i].Replace("\"", "\"\""));
 							else
 								sb.Append(row[i]);
@@ -489,8 +489,8 @@ namespace Arch.IO
 			if (cells.Length != 0)
 			{
 				foreach (object o in cells)
-					if (o != null) row.Add(o.ToString());
-				while (row.Count < this._ColumnCount)
+					row.Add(o != null ? o.ToString() : LocalizedStrings.Blank);
+				while (row.Count < this.ColumnCount)
 					row.Add(LocalizedStrings.Blank);
 			}
 			else
@@ -677,12 +677,12 @@ namespace Arch.IO
 			// Text shorter than two characters is returned unchanged, even a single comma or
 			// quote.
 			if (text.Length < 2) return text;
-			// Text that already starts and ends with a quote is assumed to be escaped. Inner
-			// quotes are never doubled.
+			// Text that already starts and ends with a quote is assumed to be escaped. Its inner
+			// quotes are not doubled.
 			if (text[0] == '"' && text[text.Length - 1] == '"') return text;
 			if (text.Contains(',') || text.Contains('"'))
 			{
-				return string.Format(LocalizedStrings.DoubleQuotation, text);
+				return string.Format(LocalizedStrings.DoubleQuotation, text.Replace("\"", "\"\""));
 			}
 			else
 			{
