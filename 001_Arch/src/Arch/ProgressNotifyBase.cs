@@ -80,10 +80,17 @@ namespace Arch {
 		#region [ Eメソッド ]
 		private void OnProgressChanged( ProgressEventArgs e ) {
 			if( ProgressChanged != null ) {
-				// BeginInvoke returns before handlers run, so IsUserCanceled set by them is
-				// usually not seen by the check that follows. It also throws when more than one
-				// handler is attached.
-				ProgressChanged.BeginInvoke( this, e, null, null );
+				// BeginInvoke returns before handlers run. It is called on each handler, since a
+				// delegate with more than one handler cannot be invoked asynchronously.
+				foreach( ProgressEventHandler handler in ProgressChanged.GetInvocationList() ) {
+					handler.BeginInvoke( this, e, null, null );
+				}
+			}
+		}
+		private void RaiseProgressChanged( ProgressEventArgs e ) {
+			var handler = ProgressChanged;
+			if( handler != null ) {
+				handler( this, e );
 			}
 		}
 		#endregion
@@ -98,7 +105,7 @@ namespace Arch {
 			_args.Maximum = _maximum = max;
 			_args.Message = message;
 
-			OnProgressChanged( _args );
+			RaiseProgressChanged( _args );
 
 			if( _args.IsUserCanceled == true ) {
 				Cancel();
@@ -115,7 +122,7 @@ namespace Arch {
 			_args.Maximum = _maximum;
 			_args.Message = message;
 
-			OnProgressChanged( _args );
+			RaiseProgressChanged( _args );
 
 			if( _args.IsUserCanceled == true ) {
 				Cancel();
@@ -129,7 +136,7 @@ namespace Arch {
 			_args.Value = value;
 			_args.Maximum = _maximum;
 
-			OnProgressChanged( _args );
+			RaiseProgressChanged( _args );
 
 			if( _args.IsUserCanceled == true ) {
 				Cancel();
@@ -144,7 +151,7 @@ namespace Arch {
 			_args.Maximum = _maximum;
 			_args.Message = message;
 
-			OnProgressChanged( _args );
+			RaiseProgressChanged( _args );
 
 			if( _args.IsUserCanceled == true ) {
 				Cancel();
@@ -208,7 +215,9 @@ namespace Arch {
 			}
 
 			// Pushes the bar to full, e.g. 100 of 100, before Completed is raised.
-			Progress( _maximum );
+			if( !Progress( _maximum ) ) {
+				return;
+			}
 
 			var args = new ProgressEventArgs { EventType = ProgressEventType.Completed };
 			if(IsAsyncCompleteNotify)
