@@ -19,7 +19,7 @@ namespace Arch {
 		/// <summary> タスク内で例外が発生したか </summary>
 		public Exception Exception { get { return _task.Exception; } }
 		/// <summary> 内部例外が発生したかを示す値を取得 </summary>
-		public bool HasInnerException { get { return _task.Exception.InnerException != null; } }
+		public bool HasInnerException { get { return _task.Exception != null && _task.Exception.InnerException != null; } }
 		/// <summary> 例外メッセージを取得 </summary>
 		public string Message {
 			get {
