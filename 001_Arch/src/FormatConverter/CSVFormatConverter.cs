@@ -282,8 +282,9 @@ namespace FormatConverter
 		private void ConvertFile(string path)
 		{
 			// The output file keeps the input file name and only the folder changes, so an input
-			// folder equal to OutputDir is refused. The comparison is plain string equality.
-			if(Path.GetDirectoryName(path)==OutputDir)
+			// folder equal to OutputDir is refused. Both folders are compared as full paths without
+			// trailing separators, ignoring letter case.
+			if(OutputDir != null && string.Equals(NormalizeDir(Path.GetDirectoryName(path)), NormalizeDir(OutputDir), StringComparison.OrdinalIgnoreCase))
 			{
 				throw new Exception(string.Format("インプットファイル '{0}' と アウトプットフォルダー ({1}) が同じため、処理を中止しました。", path, OutputDir));
 			}
@@ -379,6 +380,11 @@ namespace FormatConverter
 			tsvBuiler.Save(outputPath);
 			_Log.Info("変換ファイルを出力しました。(変換後ファイル) {0}", outputPath);
 
+		}
+
+		private static string NormalizeDir(string dir)
+		{
+			return Path.GetFullPath(dir).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
 		}
 
 		private DateTime GetDate(CSVFile csv)
