@@ -26,8 +26,8 @@ namespace FormatConverter
 			set
 			{
 				this._Start = value;
-				// The direction is recomputed on every endpoint change, so both Start and End must
-				// already be set, or the setter fails on a null endpoint.
+				// The direction is recomputed on every endpoint change, once both Start and End
+				// are set.
 				SetDirection();
 			}
 		}
@@ -157,6 +157,10 @@ namespace FormatConverter
 		{
 			// Equal columns mean Vertical; anything else counts as Horizon, including ranges that
 			// also differ in row.
+			if (this._Start == null || this._End == null)
+			{
+				return;
+			}
 			if (this._Start.X == this._End.X)
 			{
 				this._Direction = CellRangeDirection.Vertical;
