@@ -24,7 +24,7 @@ namespace Arch.IO {
 		/// <returns></returns>
 		public string this[string section, string key] {
 			get {
-				return GetEntry( section, key).Value;
+				return GetEntry( section, key)?.Value;
 			}
 			set {
 				this.Set( section, key, value);
