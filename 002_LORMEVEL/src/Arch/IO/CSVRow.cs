@@ -123,7 +123,9 @@ namespace Arch.IO
 			for (int i = 0; i < lst.Count; i++)
 			{
 				if (i != 0) sb.Append(',');
-				sb.Append(lst[i]);
+				string v = lst[i] ?? string.Empty;
+				if (v.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0) v = "\"" + v.Replace("\"", "\"\"") + "\"";
+				sb.Append(v);
 			}
 			return sb.ToString();
 		}
