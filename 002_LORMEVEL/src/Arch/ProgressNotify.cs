@@ -250,7 +250,16 @@ namespace Arch
         {
             // BeginInvoke queues the handler on the thread pool and returns before it runs. The
             // caller therefore never waits for the UI to handle the event.
-            this.ProgressChanged?.BeginInvoke(this, e, null, null);
+            ProgressEventHandler handlers = this.ProgressChanged;
+            if (handlers == null)
+            {
+                return;
+            }
+
+            foreach (ProgressEventHandler handler in handlers.GetInvocationList())
+            {
+                handler.BeginInvoke(this, e, null, null);
+            }
         }
 
         /// <summary>
