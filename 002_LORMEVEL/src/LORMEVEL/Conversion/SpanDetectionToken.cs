@@ -2,6 +2,7 @@ namespace LORMEVEL.Conversion
 {
   using System;
   using System.ComponentModel;
+  using System.Threading.Tasks;
   using Arch;
   using Properties;
 
@@ -187,9 +188,11 @@ namespace LORMEVEL.Conversion
     #endregion
     private void OnPropertyChanged()
     {
-      // Handlers run asynchronously through the delegate's BeginInvoke, so they must not assume
+      // Handlers run asynchronously on a pool task, so they must not assume
       // they run on the caller's thread.
-      this.PropertyChanged?.BeginInvoke(this, new PropertyChangedEventArgs(Resources.TS), null, null);
+      var handler = this.PropertyChanged;
+      if (handler != null)
+        Task.Run(() => handler(this, new PropertyChangedEventArgs(Resources.TS)));
     }
   }
 }
