@@ -80,7 +80,7 @@ namespace LORMEVEL.Dialog
             sfd.Filter = ka.lp.br();
             if (sfd.ShowDialog() == DialogResult.Cancel)
                 return;
-            // Buttons are disabled while the file is written. If Save throws, they stay disabled.
+            // Buttons are disabled while the file is written.
             IsControlsEnabled = false;
             var path = sfd.FileName;
             CSVFile csvFile = new CSVFile();
@@ -93,7 +93,14 @@ namespace LORMEVEL.Dialog
             {
                 csvFile.Rows.Add().Set(item.DateText, item.SystemName, item.FileName,item.StartCell, item.Description,item.DetectionCount);
             }
-            csvFile.Save(path, Const.FileEncode);
+            try
+            {
+                csvFile.Save(path, Const.FileEncode);
+            }
+            catch (Exception ex)
+            {
+                Helper.ShowMessageError(ex.Message);
+            }
 
             IsControlsEnabled = true;
         }
