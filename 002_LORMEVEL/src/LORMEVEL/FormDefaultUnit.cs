@@ -485,7 +485,7 @@ namespace LORMEVEL
             this.button_defaultSave.TabIndex = 23;
             this.button_defaultSave.Text = Lang.Conversion.FormDefaultUnit.BtnSaveText;
             this.button_defaultSave.UseVisualStyleBackColor = true;
-            this.button_defaultSave.Click += new System.EventHandler(this.buttonCancel_Click);
+            this.button_defaultSave.Click += new System.EventHandler(this.buttonOK_Click);
             // 
             // button_OK
             // 
