@@ -65,12 +65,10 @@ namespace LORMEVEL
 			// adds one column per attribute.
 			ProjectConfig.Current.UpdateAttributes();
 
-			// GetColumns reads _readonly, which is still false at this point, so the editable
-			// columns are built as editable even when is_readonly is true; read-only mode only
-			// disables OK and skips row colouring.
-			DataGridView_ViewInitSettings(this.dataGridView);
-
+			// GetColumns reads _readonly, so it is set before the columns are built.
 			_readonly = is_readonly;
+
+			DataGridView_ViewInitSettings(this.dataGridView);
 
 			if (Helper.GetFileName(Application.ExecutablePath).ToLower() == Const.PathStanby)
 			{
@@ -247,14 +245,32 @@ namespace LORMEVEL
 				int max = 0;
 				if (int.TryParse(item.Max, out max) == false)
 				{
-					Helper.ShowMessageError(this.dataGridView[0, i].Value + TagName.Space + this.dataGridView[1, i].Value + TagName.Space + this.dataGridView[2, i].Value + TagName.Message014);
-					this.dataGridView.CurrentCell = this.dataGridView[colMax, i];
+					int row = FindGridRow(item);
+					if (row < 0)
+					{
+						this.dataGridView.DataSource = new BindingList<ConversionItem>(this.items);
+						row = FindGridRow(item);
+					}
+					Helper.ShowMessageError(this.dataGridView[0, row].Value + TagName.Space + this.dataGridView[1, row].Value + TagName.Space + this.dataGridView[2, row].Value + TagName.Message014);
+					this.dataGridView.CurrentCell = this.dataGridView[colMax, row];
 					this.dataGridView.CurrentCell.Selected = true;
 					this.dataGridView.Focus();
 					return false;
 				}
 			}
 			return true;
+		}
+
+		int FindGridRow(ConversionItem item)
+		{
+			foreach (DataGridViewRow r in this.dataGridView.Rows)
+			{
+				if (r.DataBoundItem == item)
+				{
+					return r.Index;
+				}
+			}
+			return -1;
 		}
 
 		void OnOKButtonClick(object sender, EventArgs e)
@@ -321,7 +337,7 @@ namespace LORMEVEL
 				default:
 					break;
 			}
-			if (_readonly) // チェック参照モードの場合は無視
+			if (_readonly || e.RowIndex < 0) // チェック参照モードの場合は無視
 			{
 				return;
 			}
