@@ -268,6 +268,7 @@ namespace LORMEVEL
         {
             // Toggles the current cell between marked (Lime) and the default White. A double-click
             // on a header still toggles whichever cell is current.
+            if (grdSheet.CurrentCell == null) return;
             if (grdSheet.CurrentCell.Style.BackColor != Color.Lime)
             {
                 grdSheet.CurrentCell.Style.BackColor = Color.Lime;
