@@ -1929,6 +1929,11 @@ namespace LORMEVEL
         /// </summary>
         private void dataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (this.dataGridView.CurrentCell == null)
+            {
+                return;
+            }
+
             string fileName
                 = this.dataGridView.CurrentCell.Value.ToString().Trim();
             if (File.Exists(fileName) == false)
