@@ -159,27 +159,31 @@ namespace LORMEVEL.Lambda
             // state is the precedence of the operator just found; level_flag is the best seen so
             // far and starts at 4, above any state, so the first operator found always qualifies.
             int state = 0, level_flag = 4, strlen = 1;
+            bool quoted = false;
             for (int i = 0; i < text.Length; i++)
             {
                 bool is_process = false;
-                if ((text.Length - i) >= 3)
+                if (text[i] == '\'')
                 {
-                    // "and" is matched as a raw substring with no word-boundary check, so it is
-                    // also found inside a term such as "band".
+                    quoted = !quoted;
+                }
+                if (!quoted && (text.Length - i) >= 3)
+                {
+                    // "and" is matched in any casing, only as a whole word outside quoted runs.
                     string key = text.Substring(i, 3);
-                    if (key == "and")
+                    if (string.Equals(key, "and", StringComparison.OrdinalIgnoreCase) && IsWordAt(text, i, 3))
                     {
                         state = 2;
                         is_process = true;
                         strlen = 3;
                     }
                 }
-                if ((text.Length - i) >= 2)
+                if (!quoted && (text.Length - i) >= 2)
                 {
                     string key = text.Substring(i, 2);
                     // These two-letter checks run after the "and" test and overwrite strlen
                     // whenever they also match at the same position.
-                    if (key == "or" || key == "AND" || key == "OR")
+                    if (string.Equals(key, "or", StringComparison.OrdinalIgnoreCase) && IsWordAt(text, i, 2))
                     {
                         state = 2;
                         is_process = true;
@@ -220,6 +224,14 @@ namespace LORMEVEL.Lambda
                 }
             }
             return real_position;
+        }
+
+        private static bool IsWordAt(string text, int i, int len)
+        {
+            bool start = i == 0 || text[i - 1] == ' ' || text[i - 1] == '(' || text[i - 1] == ')';
+            int e = i + len;
+            bool end = e == text.Length || text[e] == ' ' || text[e] == '(' || text[e] == ')';
+            return start && end;
         }
 
         /// <summary>
