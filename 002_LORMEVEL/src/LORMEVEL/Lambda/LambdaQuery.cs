@@ -357,10 +357,10 @@ namespace LORMEVEL.Lambda
                 }
                 else
                 {
-                    // If only one keyword came right before the operator, folding stops at one
-                    // keyword left on the stack. Otherwise it stops at two below the top, so
+                    // If only one keyword came right before the operator, folding pops just that
+                    // keyword. Otherwise it stops at two below the top, so
                     // nested groups fold into the running expression.
-                    int flag = keyword_length == 1 ? 1 : Math.Max(0, processing.Count - 2);
+                    int flag = keyword_length == 1 ? processing.Count - 1 : Math.Max(0, processing.Count - 2);
                     switch (item)
                     {
                         case "and":
