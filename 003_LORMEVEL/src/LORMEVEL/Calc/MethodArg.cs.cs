@@ -379,9 +379,11 @@ namespace LORMEVEL.Calc
             }
 
             // Takes the text after the operator; with a leading operator and RemoveEmptyEntries
-            // there is no second element, so a form like "+5s" fails here.
-            if (!int.TryParse(
-                Arch.Helper.Split(span, _Operator1, StringSplitOptions.RemoveEmptyEntries)[1].Trim(), out _Num))
+            // there is no second element, so a form like "+5s" counts as one span.
+            string[] _Parts = Arch.Helper.Split(span, _Operator1, StringSplitOptions.RemoveEmptyEntries);
+            if (_Parts.Length < 2)
+                _Num = 1;
+            else if (!int.TryParse(_Parts[1].Trim(), out _Num))
                 throw new Exception(string.Format("{1} の式が違います。{0} は 10進数の文字列で指定してください。HH：MM：SS.s+/-XXX[{0}]", _Operator1, span));
 
 
