@@ -226,10 +226,9 @@ namespace LORMEVEL.Lambda
             bool result = false;
 
             // 괄호는 하위식에서 걸러내므로 여기서는 신경쓰지 않아도 ㅇㅋ
-            string textLowered = text.ToLower();
-            // Only the spaced operator tokens count, so a single word is never taken as an
-            // operator.
-            if (textLowered == "& " || textLowered == " n " || textLowered == "! " || textLowered == "^ ")
+            string textLowered = text.Trim().ToLower();
+            // Operator tokens count with or without their surrounding spaces.
+            if (textLowered == "&" || textLowered == "n" || textLowered == "!" || textLowered == "^")
             {
                 result = true;
             }
