@@ -171,6 +171,7 @@ namespace LORMEVEL.Pickup
             csv.RemoveRows(0, 2);
 
             var methods = new Dictionary<int, CalcItem>();
+            var method_rows = 0;
             // Methods is cleared only after the file is known to exist. If the file is missing,
             // the current methods and items stay as they are.
             this.CalcConfig.Methods.Clear();
@@ -180,6 +181,7 @@ namespace LORMEVEL.Pickup
                 {
                     break;
                 }
+                method_rows++;
 
                 var c = 0;
                 var calc_item = new CalcItem();
@@ -215,12 +217,10 @@ namespace LORMEVEL.Pickup
             // order.
             this.CalcConfig.Methods.Sort((c, d) => c.Code - d.Code);
 
-            // The first RemoveRows left the method rows at the top. This call drops 1001 rows: 999
-            // method rows (codes 1 to 999, which the padding loop below makes SaveCalcPickup
-            // always write), the output section marker and the output caption row. The Items
-            // section then starts at row 0. If a file holds a different number of method rows,
-            // this offset shifts and the wrong rows are read as items.
-            csv.RemoveRows(0, 1001);
+            // The first RemoveRows left the method rows at the top. This call drops the method
+            // rows read above, the output section marker and the output caption row. The Items
+            // section then starts at row 0.
+            csv.RemoveRows(0, method_rows + 2);
 
             this.Items.Clear();
             foreach (var row in csv.Rows)
@@ -614,6 +614,7 @@ namespace LORMEVEL.Pickup
                     item.CommonTimeStamps.AddRange(timestamps);
 
                     // Values
+                    var value_start = item.CommonValues.Count;
                     foreach (var target in project.GetProjectItems(conversion))
                     {
                         file = reader.GetFile(target.SystemName);
@@ -628,7 +629,7 @@ namespace LORMEVEL.Pickup
 
                         // The first project item that has the column supplies the values. Later
                         // ones overwrite only positions where they have a non-empty value.
-                        if (item.CommonValues.Count == 0)
+                        if (item.CommonValues.Count == value_start)
                         {
                             item.CommonValues.AddRange(values);
                         }
@@ -636,24 +637,24 @@ namespace LORMEVEL.Pickup
                         {
                             // Sources of different lengths cannot be merged position by position,
                             // so the load stops with a message naming both points.
-                            if (item.CommonValues.Count != values.Count)
+                            if (item.CommonValues.Count - value_start != values.Count)
                             {
                                 var sb = new StringBuilder();
                                 sb.AppendLine(Messages.MSG0013);
                                 sb.AppendLine(string.Format(Messages.MSG0090, conversion.ProjectCode));
                                 sb.AppendLine(string.Format(Messages.MSG0091, conversion.SystemName, conversion.Name));
                                 sb.AppendLine(string.Format(Messages.MSG0092, target.SystemName, target.Name));
-                                sb.AppendLine(string.Format(Messages.MSG0093, item.CommonValues.Count, values.Count));
+                                sb.AppendLine(string.Format(Messages.MSG0093, item.CommonValues.Count - value_start, values.Count));
 
                                 throw new Exception(sb.ToString());
                             }
 
-                            for (int i = 0; i < item.CommonValues.Count; i++)
+                            for (int i = 0; i < values.Count; i++)
                             {
                                 var value = values[i];
                                 if (!string.IsNullOrEmpty(value))
                                 {
-                                    item.CommonValues[i] = value;
+                                    item.CommonValues[value_start + i] = value;
                                 }
                             }
                         }
