@@ -58,6 +58,8 @@ namespace TalraFen {
             this.dtpStart.Value = this.outputConfig.Start;
             this.dtpEnd.Value = this.outputConfig.End;
             this.txtObjectIDList.Text = this.outputConfig.AttrText;
+            this.chkIsCreateHeader.Checked = this.outputConfig.NeedsMethodHeader;
+            this.chkValidateProjectUniqueCode.Checked = this.outputConfig.NeedsProjectUniqueCodeDoubleCheck;
             this.rdFileSpanDay.Checked = false;
             this.rdFileSpanMonth.Checked = false;
             this.rdFileSpanYear.Checked = false;
