@@ -57,6 +57,8 @@ namespace FileCollectionTool
 		public void Clear()
 		{
 			_Files.Clear();
+			Start = DateTime.MaxValue;
+			End = DateTime.MinValue;
 		}
 
 		/// <summary>
