@@ -122,12 +122,12 @@ namespace Arch.IO
 		/// </summary>
 		public List<string> this[string name]
 		{
-			// Returns the column's values without the header row. If the name is not found, index
-			// stays 0 and column 0 is returned instead of an empty list.
+			// Returns the column's values without the header row. If the name is not found, an
+			// empty list is returned.
 			get
 			{
 				List<string> names = new List<string>();
-				int index = 0;
+				int index = -1;
 				for (int i = 0; i<this.ColumnCount;i++ )
 				{
 					if (this.cells[0][i] == name) 
@@ -136,6 +136,7 @@ namespace Arch.IO
 						break;
 					}
 				}
+				if (index == -1) return names;
 
 				// Starts at 1 to skip the header row. The header is always taken to be exactly one
 				// row, whatever HeaderRowCount says.
@@ -677,9 +678,8 @@ namespace Arch.IO
             {
                 foreach (object c in cells)
                 {
-                    // Null arguments are skipped rather than stored as empty strings, so later
-                    // values shift left.
-                    if(c != null) row.Add( c.ToString() );
+                    // Null arguments are stored as empty strings, so later values keep their column.
+                    row.Add( c != null ? c.ToString() : string.Empty );
                 }
 
                 // 各行列数が一定でない場合
@@ -932,14 +932,14 @@ namespace Arch.IO
 
         public static string Escape(string text)
         {
-            // Strings already wrapped in quotes are returned unchanged. Embedded quotes are not
-            // doubled here.
+            // Strings already wrapped in quotes are returned unchanged. Embedded quotes are
+            // doubled.
             if (text.Length < 2) return text;
             if (text[0] == '"' && text[text.Length - 1] == '"') return text;
 
             if (text.Contains(',') || text.Contains("\""))
             {
-                return string.Format("\"{0}\"", text);
+                return string.Format("\"{0}\"", text.Replace("\"", "\"\""));
             }
 
             return text;
