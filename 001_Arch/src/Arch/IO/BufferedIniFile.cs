@@ -54,7 +54,7 @@ namespace Arch.IO
 		{
 			get
 			{
-				return this.GetEntry(section, key).Value;
+				return this.GetEntry(section, key)?.Value;
 			}
 			set
 			{
