@@ -361,7 +361,7 @@ namespace LORMEVEL.Lambda
                     // keyword. Otherwise it stops at two below the top, so
                     // nested groups fold into the running expression.
                     int flag = keyword_length == 1 ? processing.Count - 1 : Math.Max(0, processing.Count - 2);
-                    switch (item)
+                    switch (item.ToLower())
                     {
                         case "and":
                         case "AND":
