@@ -52,10 +52,16 @@ namespace Tests
 		public void FormatConverterRefusesOutputInInputFolder()
 		{
 			var raw = TempDir();
-			File.WriteAllText(Path.Combine(raw, "d1.csv"), "Date,2024/01/01\r\n");
-			var converter = new CSVFormatConverter { RawFiles = { Path.Combine(raw, "d1.csv") }, OutputDir = raw, DataRange = CellRange.Parse("B4-B7"), DataSpan = TimeSpan.FromHours(6) };
-			Assert.Throws<Exception>(() => converter.Start());
-			Assert.Equal(ProgressResult.Error, converter.Result);
+			var input = Path.Combine(raw, "d1.csv");
+			var text = "Date,2024/01/01\r\nTime,A,B\r\n,u1,u2\r\n00:00,1,2\r\n12:00,5,6\r\n18:00,7,8\r\n";
+			File.WriteAllText(input, text);
+			foreach (var output in new[] { raw, raw + Path.DirectorySeparatorChar })
+			{
+				var converter = new CSVFormatConverter { RawFiles = { input }, OutputDir = output, DatePos = CellPosition.Parse("B1"), FormatDate = "yyyy/MM/dd", TimePos = CellPosition.Parse("A4"), DataRange = CellRange.Parse("B4-B7"), DataSpan = TimeSpan.FromHours(6), NameRanges = { CellRange.Parse("B2-C2") }, UnitRanges = { CellRange.Parse("B3-C3") } };
+				Assert.Throws<Exception>(() => converter.Start());
+				Assert.Equal(ProgressResult.Error, converter.Result);
+				Assert.Equal(text, File.ReadAllText(input));
+			}
 		}
 
 		[Fact]

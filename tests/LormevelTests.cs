@@ -86,6 +86,8 @@ namespace Tests
 			var names = new[] { "Pump A", "Pump B", "Motor A", "Valve" };
 			Assert.Equal(new[] { "Pump A" }, Filter("Pump A", names));
 			Assert.Equal(new[] { "Pump A", "Pump B", "Valve" }, Filter("Pump or Valve", names));
+			Assert.Equal(new[] { "Pump A", "Valve" }, Filter("Pump and A or Valve", names));
+			Assert.Equal(new[] { "Motor A", "Valve" }, Filter("Valve OR Motor", names));
 			Assert.Equal(new[] { "Pump B" }, Filter("'Pump B'", names));
 			Assert.Equal(new[] { "Motor A" }, Filter("Motor", names));
 			Assert.Equal(names, Filter("", names));

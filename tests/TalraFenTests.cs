@@ -40,6 +40,21 @@ namespace Tests
 			var file = new CommonFile("20240105_" + item.MaxSpanFileString + ".csv");
 			Assert.Equal(new DateTime(2024, 1, 5), file.Date);
 			Assert.Equal(TimeSpan.FromHours(1), file.Span);
+			Assert.Equal(TimeSpan.FromSeconds(5), new MethodParser("[1.1.+5s]").GetMethodArgs()[0].OffsetSpan);
+		}
+
+		[Fact]
+		public void PickupConfigSaveAndLoadKeepsMethodsAndItems()
+		{
+			var config = new PickupConfig();
+			config.CalcConfig.Methods[0].Name = "Total";
+			config.Items.Add(new PickupItem { SystemNo = 1, Code = 2, OutputSpan = "10m", PickupSpan = "_1Hour", IsSum = true });
+			var path = Path.Combine(ArchTests.TempDir(), "pickup.csv");
+			config.SaveCalcPickup(path);
+			var loaded = new PickupConfig();
+			loaded.LoadCalcPickup(path);
+			Assert.Equal("Total", loaded.CalcConfig.Methods[0].Name);
+			Assert.True(loaded.Items.Single().IsSum);
 		}
 
 		[Fact]
