@@ -753,9 +753,9 @@ namespace Arch
 			return lines;
 		}
 		/// <summary>
-		/// Opens with FileShare.None, so it succeeds only when no other handle is open. It makes 5
-		/// attempts about 1 second apart. On success the caller owns the returned stream and must
-		/// dispose it.
+		/// Opens with FileShare.ReadWrite, so it also succeeds while another program has the file
+		/// open. It makes 5 attempts about 1 second apart. On success the caller owns the returned
+		/// stream and must dispose it.
 		/// </summary>
 		public static bool CanReadOnlyAccess(string path, out Stream readOnlyStream)
 		{
@@ -765,7 +765,7 @@ namespace Arch
 			for(int i = 0; i < count; i++)
 				try {
 					if((res = File.Open(path,
-							FileMode.Open, FileAccess.Read, FileShare.None)) != null)
+							FileMode.Open, FileAccess.Read, FileShare.ReadWrite)) != null)
 						break;
 				} catch {
 					System.Threading.Thread.Sleep(1000);
