@@ -787,6 +787,10 @@ namespace LORMEVEL
             {
                 return;
             }
+            if (this.dataGridView_SystemList.CurrentCell == null)
+            {
+                return;
+            }
             if (this.dataGridView_SystemList.CurrentCell.Value.ToString().Trim() == ka.lp.D())
             {
                 return;
