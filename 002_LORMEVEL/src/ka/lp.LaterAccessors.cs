@@ -6,8 +6,8 @@ namespace ka
     {
         /// <summary>
         /// Each accessor reads slot i of ais first. The ?? operator calls ReadString(i, start, length)
-        /// only when that slot is null, so a non-null slot never triggers decoding. Whatever ait
-        /// returns, null included, is handed back unchanged. Whether later calls skip ait depends
+        /// only when that slot is null, so a non-null slot never triggers decoding. Whatever ReadString
+        /// returns, null included, is handed back unchanged. Whether later calls skip ReadString depends
         /// only on ais[i] being non-null by then.
         /// </summary>
         public static string Hk()
@@ -1719,7 +1719,7 @@ namespace ka
         public static string KS()
         {
             // This is the highest index used here, 0x434 (1076). ais needs at least 1077 slots, or
-            // this lookup throws before ait is reached. The range ends at 21009 + 0xcd (205) =
+            // this lookup throws before ReadString is reached. The range ends at 21009 + 0xcd (205) =
             // 21214, so the next new entry would start at 21214 and use slot 0x435.
             return (ais[0x434] ?? ReadString(0x434, 21009, 0xcd));
         }
