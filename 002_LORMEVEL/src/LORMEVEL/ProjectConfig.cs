@@ -257,7 +257,7 @@ namespace LORMEVEL
         {
             // 999 is a reserved system number with its own label; any other value is one-based and
             // must be between 1 and the system count or the list indexer throws.
-            return system_no == 999 ? ka.lp.eZ() : this.Systems[system_no - 1].Name;
+            return system_no == Const.CalcSystemNo ? ka.lp.eZ() : this.Systems[system_no - 1].Name;
         }
 
         /// <summary>

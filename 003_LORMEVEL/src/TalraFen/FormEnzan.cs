@@ -1698,7 +1698,7 @@ namespace TalraFen
         {
             return new PickupDataModel()
             {
-                SystemNo = 999,
+                SystemNo = LORMEVEL.Const.CalcSystemNo,
                 SystemName = Text_df.strCalcMethod(),
                 Code = calc.Code,
                 Name = calc.Name,
@@ -1777,7 +1777,7 @@ namespace TalraFen
         {
             // The matches are copied into a list first, so items can be removed from m_pickup
             // while looping.
-            foreach (PickupDataModel pm in m_pickup.Where(q => q.Code == calc.Code && q.SystemNo == 999).ToList())
+            foreach (PickupDataModel pm in m_pickup.Where(q => q.Code == calc.Code && q.SystemNo == LORMEVEL.Const.CalcSystemNo).ToList())
             {
                 m_pickup.Remove(pm);
             }
@@ -1799,7 +1799,7 @@ namespace TalraFen
 
                 // The count check keeps code - 1 inside the calculation list. Columns 3 to 6 are
                 // Name, Unit, Kind and DataSpan, as laid out in PickupColumns.
-                if (systemNo == 999 && m_calculators.Count >= code)
+                if (systemNo == LORMEVEL.Const.CalcSystemNo && m_calculators.Count >= code)
                 {
                     dgv_pickup[3, i].Value = m_calculators[code - 1].Name;
                     dgv_pickup[4, i].Value = m_calculators[code - 1].Unit;
@@ -2392,13 +2392,13 @@ namespace TalraFen
 
                 // A calculated row whose code is past the end of the calculation list is rejected
                 // before it is used as an index.
-                if (systemNo == 999 && m_calculators.Count < pick.Code)
+                if (systemNo == LORMEVEL.Const.CalcSystemNo && m_calculators.Count < pick.Code)
                 {
                     Helper.ShowMessageError(string.Format(Text_df.strCalculatedDataMessageWithSetting(), pick.SystemName, pick.CodeText));
                     return -1;
                 }
 
-                if (systemNo == 999)
+                if (systemNo == LORMEVEL.Const.CalcSystemNo)
                 {
                     if (string.IsNullOrEmpty(m_calculators[pick.Code - 1].Name))
                     {

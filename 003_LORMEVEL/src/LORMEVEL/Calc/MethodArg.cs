@@ -233,7 +233,7 @@ namespace LORMEVEL.Calc
                         throw new Exception(string.Format("グラフデータ要素のフォーマットが違います。ex)[elem2.47.Average],[{0}]",tn));
 
                     // 999 marks data taken from the LORMEVEL subsystem rather than a named folder.
-                    _FolderId = 999;
+                    _FolderId = Const.CalcSystemNo;
                     if (!int.TryParse(arr[1], out _UniqueId))
                         throw new Exception(string.Format("UniqueID が取得できませんでした。[{0}]", arr[1]));
 

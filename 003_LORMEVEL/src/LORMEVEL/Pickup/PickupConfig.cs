@@ -18,7 +18,7 @@ namespace LORMEVEL.Pickup
     public class PickupConfig
     {
         /// <summary>演算のシステム番号です。</summary>
-        private const int CALC_SYSTEM_NO = 999;
+        private const int CALC_SYSTEM_NO = Const.CalcSystemNo;
 
         /// <summary>グローバル情報です。</summary>
         private readonly Global GLOBAL = Global.Instance;

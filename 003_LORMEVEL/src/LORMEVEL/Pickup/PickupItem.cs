@@ -50,7 +50,7 @@ namespace LORMEVEL.Pickup
                 systemNo = value;
                 // System number 999 marks a calculation item; setting any other number afterwards
                 // leaves the source as it was.
-                if (value == 999)
+                if (value == Const.CalcSystemNo)
                 {
                     pickupSource = PickupSource.演算;
                 }

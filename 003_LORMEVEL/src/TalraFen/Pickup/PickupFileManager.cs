@@ -294,7 +294,7 @@ namespace TalraFen.Pickup
 
             // Items with system number 999 are calculation-only (Const.CalcSystemNo) and have no
             // conversion item to check.
-            foreach (var item in this.PickupConfig.Items.Where(d => d.SystemNo != 999))
+            foreach (var item in this.PickupConfig.Items.Where(d => d.SystemNo != LORMEVEL.Const.CalcSystemNo))
             {
                 // Item codes are 1-based while the conversion lookup index is 0-based, hence the
                 // minus one.
