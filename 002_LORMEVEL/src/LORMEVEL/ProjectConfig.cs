@@ -28,7 +28,7 @@ namespace LORMEVEL
             }
         }
 
-        private static ProjectConfig cur_project = (ProjectConfig) null;
+        private static ProjectConfig cur_project = null;
 
         public static ProjectConfig Current
         {
@@ -42,17 +42,17 @@ namespace LORMEVEL
 
         public static string NameDir
         {
-            get => string.Format(ka.lp.BD(), (object) ProjectConfig.RootDir, (object) ProjectConfig.Current.Name);
+            get => string.Format(ka.lp.BD(), ProjectConfig.RootDir, ProjectConfig.Current.Name);
         }
 
         public static string CalcDir
         {
-            get => string.Format(ka.lp.Bg(), (object) ProjectConfig.RootDir, (object) ProjectConfig.Current.Name, (object) ka.lp.eg());
+            get => string.Format(ka.lp.Bg(), ProjectConfig.RootDir, ProjectConfig.Current.Name, ka.lp.eg());
         }
 
         public static string CalcCommonDir
         {
-            get => string.Format(ka.lp.eH(), (object) ProjectConfig.RootDir, (object) ProjectConfig.Current.Name, (object) ka.lp.eg(), (object) ka.lp.eh());
+            get => string.Format(ka.lp.eH(), ProjectConfig.RootDir, ProjectConfig.Current.Name, ka.lp.eg(), ka.lp.eh());
         }
 
         public static string RootDir;
@@ -86,7 +86,7 @@ namespace LORMEVEL
             set => ProjectConfig.is_enabled_memory_save = value;
         }
 
-        public override string ToString() => string.Format(ka.lp.eI(), (object) this.Name);
+        public override string ToString() => string.Format(ka.lp.eI(), this.Name);
 
         public static ProjectConfig SetProject(ProjectConfig project)
         {
@@ -105,29 +105,29 @@ namespace LORMEVEL
             ProjectConfig projectConfig = CreateProject();
             if (!File.Exists(path))
                 return projectConfig;
-            int num1 = 0;
+            int rowIndex = 0;
             CSVFile csvFile = new CSVFile(path);
-            CSVRow row1 = csvFile.Rows[num1++];
-            projectConfig.Name = row1.Get(1);
-            num1++;
-            CSVRow row2 = csvFile.Rows[num1++];
-            int int32 = row2.GetInt32(1);
-            num1++;
+            CSVRow nameRow = csvFile.Rows[rowIndex++];
+            projectConfig.Name = nameRow.Get(1);
+            rowIndex++;
+            CSVRow countRow = csvFile.Rows[rowIndex++];
+            int systemCount = countRow.GetInt32(1);
+            rowIndex++;
             projectConfig.Systems.Clear();
-            for (int index = 0; index < int32; ++index)
+            for (int index = 0; index < systemCount; ++index)
             {
-                CSVRow row3 = csvFile.Rows[num1++];
+                CSVRow systemRow = csvFile.Rows[rowIndex++];
                 SystemConfig systemConfig = new SystemConfig();
-                int num2 = 0;
-                systemConfig.No = row3.GetInt32(num2++);
-                systemConfig.Name = row3.Get(num2++);
-                systemConfig.ConversionMode = (ConversionMode) row3.GetInt32(num2++);
-                systemConfig.ConvertToolId = row3.GetInt32(num2++);
+                int column = 0;
+                systemConfig.No = systemRow.GetInt32(column++);
+                systemConfig.Name = systemRow.Get(column++);
+                systemConfig.ConversionMode = (ConversionMode) systemRow.GetInt32(column++);
+                systemConfig.ConvertToolId = systemRow.GetInt32(column++);
                 // Commas in cell addresses are stored as dots so they do not split the CSV row;
                 // Save applies the reverse replacement, and every address field must go through
                 // both to round-trip.
-                systemConfig.ConvertHeaderNameRow = row3.Get(num2++).Replace('.', ',');
-                systemConfig.ConvertHeaderNameColumn = row3.Get(num2++).Replace('.', ',');
+                systemConfig.ConvertHeaderNameRow = systemRow.Get(column++).Replace('.', ',');
+                systemConfig.ConvertHeaderNameColumn = systemRow.Get(column++).Replace('.', ',');
                 // Logical address fields are not read from the file; they are fixed by tool id,
                 // and any other id leaves them as the SystemConfig defaults.
                 switch (systemConfig.ConvertToolId)
@@ -141,37 +141,37 @@ namespace LORMEVEL
                         systemConfig.ConvertHeaderLogicalAddressColumn = ka.lp.Cr();
                         break;
                 }
-                systemConfig.ConvertHeaderUnitRow = row3.Get(num2++).Replace('.', ',');
-                systemConfig.ConvertHeaderUnitColumn = row3.Get(num2++).Replace('.', ',');
-                systemConfig.ConvertTimeStampRow = row3.Get(num2++).Replace('.', ',');
-                systemConfig.ConvertTimeStampColumn = row3.Get(num2++).Replace('.', ',');
-                systemConfig.ConvertTimeStampFormat = row3.Get(num2++).Replace('.', ',');
-                systemConfig.ConvertTimeStampSpanValue = row3.GetInt32(num2++);
-                systemConfig.ConvertTimeStampSpanUnit = row3.GetInt32(num2++);
+                systemConfig.ConvertHeaderUnitRow = systemRow.Get(column++).Replace('.', ',');
+                systemConfig.ConvertHeaderUnitColumn = systemRow.Get(column++).Replace('.', ',');
+                systemConfig.ConvertTimeStampRow = systemRow.Get(column++).Replace('.', ',');
+                systemConfig.ConvertTimeStampColumn = systemRow.Get(column++).Replace('.', ',');
+                systemConfig.ConvertTimeStampFormat = systemRow.Get(column++).Replace('.', ',');
+                systemConfig.ConvertTimeStampSpanValue = systemRow.GetInt32(column++);
+                systemConfig.ConvertTimeStampSpanUnit = systemRow.GetInt32(column++);
                 // The span value and unit are positions into the declared order of the two enums,
                 // not enum values; the seconds are the product of the two looked-up members, so
                 // reordering either enum changes loaded spans, and an index past the last member
                 // throws.
                 systemConfig.ConvertTimeStampSpanSeconds = (int) Enum.GetValues(typeof (ConvertTimeValue)).GetValue(systemConfig.ConvertTimeStampSpanValue);
                 systemConfig.ConvertTimeStampSpanSeconds *= (int) Enum.GetValues(typeof (ConvertTimeUnit)).GetValue(systemConfig.ConvertTimeStampSpanUnit);
-                systemConfig.ConvertDataRow = row3.Get(num2++).Replace('.', ',');
-                systemConfig.ConvertDataColumn = row3.Get(num2++).Replace('.', ',');
-                systemConfig.ConvertDirection = (ConversionDirection) row3.GetInt32(num2++);
-                systemConfig.RoundInvalidType = row3.GetInt32(num2++);
-                systemConfig.ConvertTimeType = (ConversionHourType) row3.GetInt32(num2++);
-                systemConfig.IsRangeReplaceEnabled = row3.GetBoolean(num2++);
-                systemConfig.RangeReplaceStart = row3.Get(num2++);
-                systemConfig.RangeReplaceEnd = row3.Get(num2++);
-                systemConfig.IsReplaceOnlyNewFace = row3.GetBoolean(num2++);
-                systemConfig.ConvertPathMode = row3.GetInt32(num2++);
-                systemConfig.ConvertDir = row3.Get(num2++);
-                systemConfig.ConvertFileWildcard = row3.Get(num2++);
+                systemConfig.ConvertDataRow = systemRow.Get(column++).Replace('.', ',');
+                systemConfig.ConvertDataColumn = systemRow.Get(column++).Replace('.', ',');
+                systemConfig.ConvertDirection = (ConversionDirection) systemRow.GetInt32(column++);
+                systemConfig.RoundInvalidType = systemRow.GetInt32(column++);
+                systemConfig.ConvertTimeType = (ConversionHourType) systemRow.GetInt32(column++);
+                systemConfig.IsRangeReplaceEnabled = systemRow.GetBoolean(column++);
+                systemConfig.RangeReplaceStart = systemRow.Get(column++);
+                systemConfig.RangeReplaceEnd = systemRow.Get(column++);
+                systemConfig.IsReplaceOnlyNewFace = systemRow.GetBoolean(column++);
+                systemConfig.ConvertPathMode = systemRow.GetInt32(column++);
+                systemConfig.ConvertDir = systemRow.Get(column++);
+                systemConfig.ConvertFileWildcard = systemRow.Get(column++);
                 // The file count is always read; the list that follows is the remainder of the
                 // row, so each entry takes one column after the count.
-                int num3 = row3.GetInt32(num2++);
+                int fileCount = systemRow.GetInt32(column++);
                 systemConfig.ConvertFiles.Clear();
-                for (int existing = 0; existing < num3; ++existing)
-                    systemConfig.ConvertFiles.Add(row3.Get(num2++));
+                for (int fileIndex = 0; fileIndex < fileCount; ++fileIndex)
+                    systemConfig.ConvertFiles.Add(systemRow.Get(column++));
                 projectConfig.Systems.Add(systemConfig);
             }
             // The path is recorded only after every row parsed; a short or malformed file throws
@@ -189,8 +189,7 @@ namespace LORMEVEL
         {
             // Save() needs a prior Load or Save(project_dir); with the path cleared by
             // CreateProject or a rename, GetParent receives an empty path and throws.
-            string str = Directory.GetParent(ProjectConfig.path).ToString();
-            this.Save(str);
+            this.Save(Directory.GetParent(ProjectConfig.path).ToString());
         }
 
         public void Save(string project_dir)
@@ -201,7 +200,7 @@ namespace LORMEVEL
             // the directory tree.
             foreach (SystemConfig system in this.Systems)
                 Helper.CreateDirectoryNotExists(system.Dir);
-            string path = string.Format(ka.lp.ei(), (object) project_dir, (object) this.Name, (object) ka.lp.BK());
+            string path = string.Format(ka.lp.ei(), project_dir, this.Name, ka.lp.BK());
             // string.Format never returns null or empty here when the format is non-empty, so this
             // fallback and the throw below only matter for a format that yields nothing.
             if (string.IsNullOrEmpty(path))
@@ -213,43 +212,40 @@ namespace LORMEVEL
             {
                 using (StreamWriter file = new StreamWriter(path, false, Const.FileEncode))
                 {
-                    string str = string.Format(ka.lp.ej(), (object) this.Name);
-                    file.WriteLine(str);
-                    string s1 = ka.lp.D();
-                    file.WriteLine(s1);
-                    string stringToEscape = string.Format(ka.lp.eK(), (object) this.Systems.Count.ToString());
-                    file.WriteLine(stringToEscape);
-                    string s2 = ka.lp.D() + ka.lp.ek() + ka.lp.eL() + ka.lp.el() + ka.lp.eM() + ka.lp.em() + ka.lp.eN() + ka.lp.en() + ka.lp.eO() + ka.lp.eo() + ka.lp.eP() + ka.lp.ep() + ka.lp.eQ() + ka.lp.eq() + ka.lp.eR() + ka.lp.er() + ka.lp.eS() + ka.lp.es() + ka.lp.eT() + ka.lp.et() + ka.lp.eU() + ka.lp.eu() + ka.lp.eV() + ka.lp.ev() + ka.lp.eW() + ka.lp.ew() + ka.lp.eX() + ka.lp.ex();
+                    file.WriteLine(string.Format(ka.lp.ej(), this.Name));
+                    file.WriteLine(ka.lp.D());
+                    file.WriteLine(string.Format(ka.lp.eK(), this.Systems.Count.ToString()));
+                    string header = ka.lp.D() + ka.lp.ek() + ka.lp.eL() + ka.lp.el() + ka.lp.eM() + ka.lp.em() + ka.lp.eN() + ka.lp.en() + ka.lp.eO() + ka.lp.eo() + ka.lp.eP() + ka.lp.ep() + ka.lp.eQ() + ka.lp.eq() + ka.lp.eR() + ka.lp.er() + ka.lp.eS() + ka.lp.es() + ka.lp.eT() + ka.lp.et() + ka.lp.eU() + ka.lp.eu() + ka.lp.eV() + ka.lp.ev() + ka.lp.eW() + ka.lp.ew() + ka.lp.eX() + ka.lp.ex();
                     // Trailing commas are trimmed, so a row whose last fields are empty comes back
                     // with fewer columns; readers of the row must tolerate that.
-                    file.WriteLine(s2.TrimEnd(','));
+                    file.WriteLine(header.TrimEnd(','));
                     for (int index = 0; index < this.Systems.Count; ++index)
                     {
                         SystemConfig system = this.Systems[index];
                         // The system number is written as its one-based position, not as
                         // system.No, so numbering is renumbered 1..n on every save.
-                        string s3 = ka.lp.D() + (object) (index + 1) + ka.lp.Ce() + system.Name + ka.lp.Ce() + ((int) system.ConversionMode).ToString() + ka.lp.Ce() + system.ConvertToolId.ToString() + ka.lp.Ce() + system.ConvertHeaderNameRow.Replace(',', '.') + ka.lp.Ce() + system.ConvertHeaderNameColumn.Replace(',', '.') + ka.lp.Ce() + system.ConvertHeaderUnitRow.Replace(',', '.') + ka.lp.Ce() + system.ConvertHeaderUnitColumn.Replace(',', '.') + ka.lp.Ce() + system.ConvertTimeStampRow.Replace(',', '.') + ka.lp.Ce() + system.ConvertTimeStampColumn.Replace(',', '.') + ka.lp.Ce() + system.ConvertTimeStampFormat.Replace(',', '.') + ka.lp.Ce() + system.ConvertTimeStampSpanValue.ToString() + ka.lp.Ce() + system.ConvertTimeStampSpanUnit.ToString() + ka.lp.Ce() + system.ConvertDataRow.Replace(',', '.') + ka.lp.Ce() + system.ConvertDataColumn.Replace(',', '.') + ka.lp.Ce() + ((int) system.ConvertDirection).ToString() + ka.lp.Ce() + system.RoundInvalidType.ToString() + ka.lp.Ce() + ((int) system.ConvertTimeType).ToString() + ka.lp.Ce() + system.IsRangeReplaceEnabled.ToString() + ka.lp.Ce() + system.RangeReplaceStart + ka.lp.Ce() + system.RangeReplaceEnd + ka.lp.Ce() + system.IsReplaceOnlyNewFace.ToString() + ka.lp.Ce() + system.ConvertPathMode.ToString() + ka.lp.Ce();
+                        string line = ka.lp.D() + (index + 1) + ka.lp.Ce() + system.Name + ka.lp.Ce() + ((int) system.ConversionMode).ToString() + ka.lp.Ce() + system.ConvertToolId.ToString() + ka.lp.Ce() + system.ConvertHeaderNameRow.Replace(',', '.') + ka.lp.Ce() + system.ConvertHeaderNameColumn.Replace(',', '.') + ka.lp.Ce() + system.ConvertHeaderUnitRow.Replace(',', '.') + ka.lp.Ce() + system.ConvertHeaderUnitColumn.Replace(',', '.') + ka.lp.Ce() + system.ConvertTimeStampRow.Replace(',', '.') + ka.lp.Ce() + system.ConvertTimeStampColumn.Replace(',', '.') + ka.lp.Ce() + system.ConvertTimeStampFormat.Replace(',', '.') + ka.lp.Ce() + system.ConvertTimeStampSpanValue.ToString() + ka.lp.Ce() + system.ConvertTimeStampSpanUnit.ToString() + ka.lp.Ce() + system.ConvertDataRow.Replace(',', '.') + ka.lp.Ce() + system.ConvertDataColumn.Replace(',', '.') + ka.lp.Ce() + ((int) system.ConvertDirection).ToString() + ka.lp.Ce() + system.RoundInvalidType.ToString() + ka.lp.Ce() + ((int) system.ConvertTimeType).ToString() + ka.lp.Ce() + system.IsRangeReplaceEnabled.ToString() + ka.lp.Ce() + system.RangeReplaceStart + ka.lp.Ce() + system.RangeReplaceEnd + ka.lp.Ce() + system.IsReplaceOnlyNewFace.ToString() + ka.lp.Ce() + system.ConvertPathMode.ToString() + ka.lp.Ce();
                         switch (system.ConvertPathMode)
                         {
                             case 0:
-                                s3 = s3 + system.ConvertDir + ka.lp.Ce() + system.ConvertFileWildcard + ka.lp.Ce() + ka.lp.eY();
+                                line = line + system.ConvertDir + ka.lp.Ce() + system.ConvertFileWildcard + ka.lp.Ce() + ka.lp.eY();
                                 break;
                             case 1:
                                 // In list mode the directory and wildcard columns are written
                                 // empty so the count lands in the same column Load reads it from;
                                 // Load's column order and Save's column order must stay identical.
-                                s3 = s3 + ka.lp.Ce() + ka.lp.Ce() + (object) system.ConvertFiles.Count + ka.lp.Ce();
-                                for (int index1 = 0; index1 < system.ConvertFiles.Count; ++index1)
-                                    s3 = s3 + system.ConvertFiles[index1] + ka.lp.Ce();
+                                line = line + ka.lp.Ce() + ka.lp.Ce() + system.ConvertFiles.Count + ka.lp.Ce();
+                                for (int fileIndex = 0; fileIndex < system.ConvertFiles.Count; ++fileIndex)
+                                    line = line + system.ConvertFiles[fileIndex] + ka.lp.Ce();
                                 break;
                         }
-                        file.WriteLine(s3.TrimEnd(','));
+                        file.WriteLine(line.TrimEnd(','));
                     }
                 }
             }
             catch (Exception ex)
             {
-                throw new Exception(string.Format(ka.lp.ey(), (object) path), ex);
+                throw new Exception(string.Format(ka.lp.ey(), path), ex);
             }
         }
 
@@ -276,11 +272,10 @@ namespace LORMEVEL
                     this.HasProjectCode = true;
                 if (system.Conversion.Items.Count != 0)
                 {
-                    foreach (ConversionAttribute attribute1 in system.Conversion.Items[0].Attributes)
+                    foreach (ConversionAttribute attribute in system.Conversion.Items[0].Attributes)
                     {
-                        ConversionAttribute attr = attribute1;
-                        if (!this.Attributes.Exists((Predicate<ConversionAttribute>) (f => f.Name == attr.Name)))
-                            this.Attributes.Add(attr.GetTemplete());
+                        if (!this.Attributes.Exists(f => f.Name == attribute.Name))
+                            this.Attributes.Add(attribute.GetTemplete());
                     }
                 }
             }
@@ -294,19 +289,18 @@ namespace LORMEVEL
                 {
                     foreach (ConversionItem conversionItem in system.Conversion.Items)
                     {
-                        foreach (ConversionAttribute attribute2 in this.Attributes)
+                        foreach (ConversionAttribute attribute in this.Attributes)
                         {
-                            ConversionAttribute add_item = attribute2;
-                            if (!conversionItem.Attributes.Exists((Predicate<ConversionAttribute>) (f => f.Name == add_item.Name)))
-                                conversionItem.Attributes.Add(add_item.GetTemplete());
+                            if (!conversionItem.Attributes.Exists(f => f.Name == attribute.Name))
+                                conversionItem.Attributes.Add(attribute.GetTemplete());
                         }
-                        foreach (ConversionAttribute attribute2 in conversionItem.Attributes)
-                            attribute2.Index = this.Attributes.FindIndex((Predicate<ConversionAttribute>) (f => f.Name == attribute2.Name));
-                        conversionItem.Attributes.Sources = conversionItem.Attributes.Sources.OrderBy<ConversionAttribute, int>((Func<ConversionAttribute, int>) (f => f.Index)).ToList<ConversionAttribute>();
+                        foreach (ConversionAttribute attribute in conversionItem.Attributes)
+                            attribute.Index = this.Attributes.FindIndex(f => f.Name == attribute.Name);
+                        conversionItem.Attributes.Sources = conversionItem.Attributes.Sources.OrderBy(f => f.Index).ToList();
                     }
                 }
             }
-            this.log.Debug(string.Format(ka.lp.ez(), (object) this.name, (object) string.Join(ka.lp.FA(), this.Attributes.Select<ConversionAttribute, string>((Func<ConversionAttribute, string>) (f => f.Name)).ToArray<string>())));
+            this.log.Debug(string.Format(ka.lp.ez(), this.name, string.Join(ka.lp.FA(), this.Attributes.Select(f => f.Name).ToArray())));
         }
 
         /// <summary>
@@ -329,11 +323,10 @@ namespace LORMEVEL
                 }
                 if (system.Conversion.Items.Count != 0)
                 {
-                    foreach (ConversionAttribute attribute1 in system.Conversion.Items[0].Attributes)
+                    foreach (ConversionAttribute attribute in system.Conversion.Items[0].Attributes)
                     {
-                        ConversionAttribute attr = attribute1;
-                        if (!this.Attributes.Exists((Predicate<ConversionAttribute>) (f => f.Name == attr.Name)))
-                            this.Attributes.Add(attr.GetTemplete());
+                        if (!this.Attributes.Exists(f => f.Name == attribute.Name))
+                            this.Attributes.Add(attribute.GetTemplete());
                     }
                 }
             }
@@ -345,49 +338,48 @@ namespace LORMEVEL
                 {
                     foreach (ConversionItem conversionItem in system.Conversion.Items)
                     {
-                        foreach (ConversionAttribute attribute2 in this.Attributes)
+                        foreach (ConversionAttribute attribute in this.Attributes)
                         {
-                            ConversionAttribute add_item = attribute2;
-                            if (!conversionItem.Attributes.Exists((Predicate<ConversionAttribute>) (f => f.Name == add_item.Name)))
-                                conversionItem.Attributes.Add(add_item.GetTemplete());
+                            if (!conversionItem.Attributes.Exists(f => f.Name == attribute.Name))
+                                conversionItem.Attributes.Add(attribute.GetTemplete());
                         }
-                        foreach (ConversionAttribute attribute2 in conversionItem.Attributes)
-                            attribute2.Index = this.Attributes.FindIndex((Predicate<ConversionAttribute>) (f => f.Name == attribute2.Name));
-                        conversionItem.Attributes.Sources = conversionItem.Attributes.Sources.OrderBy<ConversionAttribute, int>((Func<ConversionAttribute, int>) (f => f.Index)).ToList<ConversionAttribute>();
+                        foreach (ConversionAttribute attribute in conversionItem.Attributes)
+                            attribute.Index = this.Attributes.FindIndex(f => f.Name == attribute.Name);
+                        conversionItem.Attributes.Sources = conversionItem.Attributes.Sources.OrderBy(f => f.Index).ToList();
                     }
                 }
             }
-            this.log.Debug(string.Format(ka.lp.ez(), (object) this.name, (object) string.Join(ka.lp.FA(), this.Attributes.Select<ConversionAttribute, string>((Func<ConversionAttribute, string>) (f => f.Name)).ToArray<string>())));
+            this.log.Debug(string.Format(ka.lp.ez(), this.name, string.Join(ka.lp.FA(), this.Attributes.Select(f => f.Name).ToArray())));
         }
 
         public string GetPropertyLoadedMessage(bool is_read_only, string elapsed_text)
         {
-            string str1 = string.Format(ka.lp.Fa()) + ka.lp.aU() + ka.lp.FB();
+            string message = string.Format(ka.lp.Fa()) + ka.lp.aU() + ka.lp.FB();
             foreach (SystemConfig system in this.Systems)
             {
-                string str2 = str1 + system.Name + ka.lp.aV() + (object) system.Conversion.Items.Count + ka.lp.Fb();
+                string countText = message + system.Name + ka.lp.aV() + system.Conversion.Items.Count + ka.lp.Fb();
                 if (!is_read_only)
                 {
                     // The first newly created item's code is shown as a sample; when any new item
                     // exists the count is at least 1, so the following suffix is added whenever a
                     // sample is shown.
-                    int num = system.Conversion.Items.FindIndex((Predicate<ConversionItem>) (f => f.IsNewCreated));
-                    int allCount = system.Conversion.Items.CalcCount((Func<ConversionItem, bool>) (f => f.IsNewCreated));
-                    string str3 = str2 + ka.lp.FC() + ka.lp.Fc() + (object) allCount;
-                    if (0 <= num)
+                    int firstNewIndex = system.Conversion.Items.FindIndex(f => f.IsNewCreated);
+                    int allCount = system.Conversion.Items.CalcCount(f => f.IsNewCreated);
+                    string newItemText = countText + ka.lp.FC() + ka.lp.Fc() + allCount;
+                    if (0 <= firstNewIndex)
                     {
-                        ConversionItem conversionItem = system.Conversion.Items[num];
-                        str3 = str3 + ka.lp.FD() + ka.lp.Fd() + conversionItem.Code;
+                        ConversionItem conversionItem = system.Conversion.Items[firstNewIndex];
+                        newItemText = newItemText + ka.lp.FD() + ka.lp.Fd() + conversionItem.Code;
                         if (1 <= allCount)
-                            str3 += ka.lp.FE();
-                        str3 += ka.lp.Fe();
+                            newItemText += ka.lp.FE();
+                        newItemText += ka.lp.Fe();
                     }
-                    str1 = str3 + ka.lp.a() + ka.lp.FF() + (object) system.Conversion.Items.CalcCount((Func<ConversionItem, bool>) (f => !f.IsNameFound)) + ka.lp.a() + ka.lp.Ff() + (object) system.Conversion.Items.CalcCount((Func<ConversionItem, bool>) (f => f.IsUnitReplaced || f.IsKindReplaced)) + ka.lp.a() + ka.lp.FG() + ka.lp.aU();
+                    message = newItemText + ka.lp.a() + ka.lp.FF() + system.Conversion.Items.CalcCount(f => !f.IsNameFound) + ka.lp.a() + ka.lp.Ff() + system.Conversion.Items.CalcCount(f => f.IsUnitReplaced || f.IsKindReplaced) + ka.lp.a() + ka.lp.FG() + ka.lp.aU();
                 }
                 else
-                    str1 = str2 + ka.lp.aU();
+                    message = countText + ka.lp.aU();
             }
-            return str1 + ka.lp.FB() + string.Format(ka.lp.aW(), (object) elapsed_text);
+            return message + ka.lp.FB() + string.Format(ka.lp.aW(), elapsed_text);
         }
 
         public void DeleteToolData()
@@ -414,23 +406,23 @@ namespace LORMEVEL
             }
             // LastDate is parsed with the current culture, and a value that does not parse throws
             // for the whole call.
-            return list.Where<ConversionItem>((Func<ConversionItem, bool>) (f => f.ProjectCode == conv_item.ProjectCode)).OrderBy<ConversionItem, DateTime>((Func<ConversionItem, DateTime>) (f => DateTime.Parse(f.LastDate))).ThenBy<ConversionItem, int>((Func<ConversionItem, int>) (f => f.SystemNo)).ToList<ConversionItem>();
+            return list.Where(f => f.ProjectCode == conv_item.ProjectCode).OrderBy(f => DateTime.Parse(f.LastDate)).ThenBy(f => f.SystemNo).ToList();
         }
 
         public ConversionItem GetConversionItem(int system_no, string name)
         {
             // Returns null when no system has that number; systems are matched by their No, not by
             // list position.
-            return this.Systems.FirstOrDefault<SystemConfig>((Func<SystemConfig, bool>) (f => f.No == system_no))?.Conversion.Items.First(name);
+            return this.Systems.FirstOrDefault(f => f.No == system_no)?.Conversion.Items.First(name);
         }
 
         public ConversionItem GetConversionItem(int system_no, int index)
         {
-            return this.Systems.FirstOrDefault<SystemConfig>((Func<SystemConfig, bool>) (f => f.No == system_no))?.Conversion.Items[index];
+            return this.Systems.FirstOrDefault(f => f.No == system_no)?.Conversion.Items[index];
         }
 
-        public void MoveToRawDataFiles() => this.Systems.ForEach((Action<SystemConfig>) (f => f.MoveToRawDataFiles(f.RawFiles)));
+        public void MoveToRawDataFiles() => this.Systems.ForEach(f => f.MoveToRawDataFiles(f.RawFiles));
 
-        public void CreateSystemDirs() => this.Systems.ForEach((Action<SystemConfig>) (f => f.CreateDir()));
+        public void CreateSystemDirs() => this.Systems.ForEach(f => f.CreateDir());
     }
 }
