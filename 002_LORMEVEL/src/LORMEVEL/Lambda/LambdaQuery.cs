@@ -364,7 +364,6 @@ namespace LORMEVEL.Lambda
                     switch (item.ToLower())
                     {
                         case "and":
-                        case "AND":
                             // Everything is folded into one running lambda left to right. Grouping
                             // from brackets is flattened and not kept as a separate
                             // sub-expression.
@@ -374,7 +373,6 @@ namespace LORMEVEL.Lambda
                             }
                             break;
                         case "or":
-                        case "OR":
                             while (processing.Count > flag)
                             {
                                 lambda = OrElse(lambda, expression, processing.Pop());
