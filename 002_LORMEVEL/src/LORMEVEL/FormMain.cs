@@ -77,7 +77,7 @@ namespace LORMEVEL
             {
                 CreateParams createParams = base.CreateParams;
                 // Adds the class style that disables the title-bar close button; the form is meant
-                // to be left through btnSave_Click, which asks before discarding changes.
+                // to be left through btnClose_Click, which asks before discarding changes.
                 createParams.ClassStyle = createParams.ClassStyle | CsNoClose;
                 return createParams;
             }
@@ -170,7 +170,7 @@ namespace LORMEVEL
         /// <summary>
         /// 保存和创建过程相同：1、熟悉过程相似，2、规避共享文件锁
         /// </summary>
-        private void btn_Save_Click(object sender, EventArgs e)
+        private void btnConvert_Click(object sender, EventArgs e)
         {
             if (this.CheckUI() < 0)
             {
@@ -390,7 +390,7 @@ namespace LORMEVEL
             return ka.lp.aX() + ka.lp.ax();
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             // This is the exit path for both the Close button and the Exit menu; it only asks when
             // there are unsaved changes.
@@ -446,7 +446,7 @@ namespace LORMEVEL
             this.LoadProject();
         }
 
-        private void btnDel_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             if (this.CheckUI() < 0)
             {
@@ -490,7 +490,7 @@ namespace LORMEVEL
                 return;
             }
 
-            // The file is moved before saving, as in btn_Save_Click.
+            // The file is moved before saving, as in btnConvert_Click.
             if (state == ProjectState.Rename)
             {
                 this.BackupRenamedOnSave();
@@ -968,8 +968,8 @@ namespace LORMEVEL
         private ToolStripSeparator toolStripSeparator2;
 
         /// <summary>
-        /// Exit and Close run btnSave_Click; the Save menu item and toolbar button run
-        /// btnDel_Click; Btn_Convert runs btn_Save_Click.
+        /// Exit and Close run btnClose_Click; the Save menu item and toolbar button run
+        /// btnSave_Click; Btn_Convert runs btnConvert_Click.
         /// </summary>
         private void InitializeComponent()
         {
@@ -1062,7 +1062,7 @@ namespace LORMEVEL
             this.ToolStripMenuItem_Save.Name = ka.lp.Bo();
             this.ToolStripMenuItem_Save.Size = new Size(191, 22);
             this.ToolStripMenuItem_Save.Text = ka.lp.BP();
-            this.ToolStripMenuItem_Save.Click += new EventHandler(this.btnDel_Click);
+            this.ToolStripMenuItem_Save.Click += new EventHandler(this.btnSave_Click);
             // 
             // toolStripSeparator1
             // 
@@ -1074,7 +1074,7 @@ namespace LORMEVEL
             this.ToolStripMenuItem_Exit.Name = ka.lp.BQ();
             this.ToolStripMenuItem_Exit.Size = new Size(191, 22);
             this.ToolStripMenuItem_Exit.Text = ka.lp.Bq();
-            this.ToolStripMenuItem_Exit.Click += new EventHandler(this.btnSave_Click);
+            this.ToolStripMenuItem_Exit.Click += new EventHandler(this.btnClose_Click);
             // 
             // ToolStripMenuItem_Tools
             // 
@@ -1261,7 +1261,7 @@ namespace LORMEVEL
             this.Btn_Convert.TabIndex = 4;
             this.Btn_Convert.Text = ka.lp.bD();
             this.Btn_Convert.UseVisualStyleBackColor = true;
-            this.Btn_Convert.Click += new EventHandler(this.btn_Save_Click);
+            this.Btn_Convert.Click += new EventHandler(this.btnConvert_Click);
             // 
             // Btn_Close
             // 
@@ -1272,7 +1272,7 @@ namespace LORMEVEL
             this.Btn_Close.TabIndex = 5;
             this.Btn_Close.Text = ka.lp.bE();
             this.Btn_Close.UseVisualStyleBackColor = true;
-            this.Btn_Close.Click += new EventHandler(this.btnSave_Click);
+            this.Btn_Close.Click += new EventHandler(this.btnClose_Click);
             // 
             // toolStrip_Main
             // 
@@ -1318,7 +1318,7 @@ namespace LORMEVEL
             this.ToolStripButton_Save.Name = ka.lp.bH();
             this.ToolStripButton_Save.Size = new Size(23, 22);
             this.ToolStripButton_Save.ToolTipText = ka.lp.bh();
-            this.ToolStripButton_Save.Click += new EventHandler(this.btnDel_Click);
+            this.ToolStripButton_Save.Click += new EventHandler(this.btnSave_Click);
             // 
             // toolStripSeparator2
             // 
