@@ -78,6 +78,13 @@ namespace Tests
 			Assert.Equal(3, again.RowCount);
 			Assert.Equal("say \"hi\"", again[1][1]);
 			Assert.Equal("two\r\nlines", again[2][0]);
+			var table = new System.Data.DataTable();
+			table.Columns.Add("a");
+			table.Rows.Add("say \"hi\"");
+			CSVFile.WriteTable(path, table);
+			table.Clear();
+			CSVFile.ReadTable(path, ref table);
+			Assert.Equal("say \"hi\"", table.Rows[0][0]);
 		}
 
 		[Fact]

@@ -764,7 +764,7 @@ namespace Arch.IO
 		public static void WriteTable(string path, DataTable table)
 		{
 			// This always writes Shift_JIS and ignores any encoding setting. Every value is
-			// wrapped in quotes without escaping embedded quotes, and no header row is written.
+			// wrapped in quotes with embedded quotes doubled, and no header row is written.
 			using (StreamWriter sw = new StreamWriter(path, false, Encoding.GetEncoding("Shift_JIS")))
 			{
 				foreach (DataRow dr in table.Rows)
@@ -773,7 +773,7 @@ namespace Arch.IO
 					for (int i = 0; i < dr.ItemArray.Length; i++)
 					{
 						if (i != 0) ary.Append(',');
-						ary.AppendFormat("\"{0}\"", dr[i]);
+						ary.AppendFormat("\"{0}\"", dr[i].ToString().Replace("\"", "\"\""));
 					}
 					sw.WriteLine(ary.ToString());
 				}
