@@ -28,6 +28,12 @@ namespace Tests
 			Assert.Equal(4.0, Convert.ToDouble(Evaluate("if([1.1.10m],[1.2.10m],7)", 1, 4)));
 			Assert.Equal(7.0, Convert.ToDouble(Evaluate("if([1.1.10m],[1.2.10m],7)", 0, 4)));
 			Assert.Null(Evaluate("[1.1.10m]/[1.2.10m]", 1, 0));
+			Assert.Equal(true, Evaluate("5<[1.1.10m]+1", 5));
+			Assert.Equal(false, Evaluate("[1.1.10m]>1 and [1.2.10m]<2", 3, 5));
+			Assert.Equal(true, Evaluate("[1.1.10m]>0 and not [1.2.10m]", 1, 0));
+			Assert.Equal(-6.0, Convert.ToDouble(Evaluate("[1.1.10m]*-2", 3)));
+			Assert.Equal(-2m, Evaluate("-2"));
+			Assert.Null(Evaluate("not [1.1.10m]", new object[] { null }));
 			Assert.Contains("foo(2)", Assert.Throws<Exception>(() => Evaluate("foo(2)")).Message);
 		}
 

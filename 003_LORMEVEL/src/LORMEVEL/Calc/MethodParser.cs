@@ -113,7 +113,7 @@ namespace LORMEVEL.Calc
             int paren = 0; //括弧の深さ
             int ope = 0; //演算子のレベル
             // Starts above every level so the first operator found is always taken.
-            int minOpe = 4;
+            int minOpe = 6;
             bool Literal = false;
             int ol = 1;
             for (int i = 0; i < text.Length; i++)
@@ -126,7 +126,7 @@ namespace LORMEVEL.Calc
                     string str = text.Substring(i, 3);
                     if (str == "and" || str == "not")
                     {
-                        ope = 2;
+                        ope = str == "and" ? 1 : 5;
                         flg = true;
                         ol = 3;
                     }
@@ -143,10 +143,18 @@ namespace LORMEVEL.Calc
                         case "<>":
                         case ">=":
                         case "<=":
+                            ope = 2;
+                            flg = true;
+                            ol = 2;
+                            break;
                         case "&&":
+                            ope = 1;
+                            flg = true;
+                            ol = 2;
+                            break;
                         case "||":
                         case "or":
-                            ope = 2;
+                            ope = 0;
                             flg = true;
                             ol = 2;
                             break;
@@ -169,14 +177,23 @@ namespace LORMEVEL.Calc
                     {
                         case '<':
                         case '>':
-                        case '!':
-                        case '+':
-                        case '-':
                             ope = 2;
+                            break;
+                        case '!':
+                            ope = 5;
+                            break;
+                        case '-':
+                            // A minus at the start or after an operator is the sign of its number.
+                            if (i == 0 || !(char.IsDigit(text[i - 1]) || text[i - 1] == ']' || text[i - 1] == ')'))
+                                continue;
+                            ope = 3;
+                            break;
+                        case '+':
+                            ope = 3;
                             break;
                         case '*':
                         case '/':
-                            ope = 3;
+                            ope = 4;
                             break;
                         case '('://括弧
                             paren++;
@@ -189,6 +206,10 @@ namespace LORMEVEL.Calc
                             continue;
                     }
                 }
+
+                // A prefix not binds tightest and is the split point only at the start.
+                if (ope == 5 && i > 0)
+                    continue;
 
                 // '<=' makes later operators of the same level win, so the split falls at the
                 // rightmost one.
@@ -344,6 +365,8 @@ namespace LORMEVEL.Calc
                     else if (str != "!=" && (str.ToLower() == "not" || str[0] == '!'))
                     {
                         object val = stack.Pop();
+                        if (val == null)
+                            return null;
                         // Logical not pushes 1 or 0; "!=" is excluded first because it also starts
                         // with '!'.
                         stack.Push(parseBool(val) == 0 ? 1 : 0);
