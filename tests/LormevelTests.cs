@@ -88,7 +88,9 @@ namespace Tests
 			Assert.Equal(new[] { "Pump A", "Pump B", "Valve" }, Filter("Pump or Valve", names));
 			Assert.Equal(new[] { "Pump A", "Valve" }, Filter("Pump and A or Valve", names));
 			Assert.Equal(new[] { "Motor A", "Valve" }, Filter("Valve OR Motor", names));
+			Assert.Equal(new[] { "Pump A", "Motor A" }, Filter("(Pump or Motor) and (A or Valve)", names));
 			Assert.Equal(new[] { "Pump B" }, Filter("'Pump B'", names));
+			Assert.Equal(new[] { "Pump A" }, Filter("'Pump A' or Valve", "A Pump", "Pump A"));
 			Assert.Equal(new[] { "Motor A" }, Filter("Motor", names));
 			Assert.Equal(names, Filter("", names));
 		}

@@ -25,8 +25,9 @@ namespace LORMEVEL.Lambda
                 return FilterNode.Empty;
             }
             FilterNode node = new FilterNode();
-            // Splits on spaces while keeping quoted runs together, so 'a b' stays one item.
-            List<string> text_items = Helper.SplitEscape(filter_text, ' ', '\'', false, StringSplitOptions.RemoveEmptyEntries).ToList();
+            // Splits on spaces while keeping quoted runs together, so 'a b' stays one item. The
+            // quotes stay until the leaf, so a branch does not split the phrase again.
+            List<string> text_items = Helper.SplitEscape(filter_text, ' ', '\'', true, StringSplitOptions.RemoveEmptyEntries).ToList();
             List<string> formated_items = new List<string>();
             for (int i = 0; i < text_items.Count; i++)
             {
@@ -48,7 +49,7 @@ namespace LORMEVEL.Lambda
             int m = FindSupport(keyword, out n);
             if (m < 0)
             {
-                node.Text = keyword;
+                node.Text = keyword.Replace("'", string.Empty);
                 return node;
             }
             else

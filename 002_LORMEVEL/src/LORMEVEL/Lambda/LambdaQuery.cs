@@ -342,6 +342,8 @@ namespace LORMEVEL.Lambda
             int keyword_length = 0;
             Stack<string> processing = new Stack<string>();
             Expression lambda = null;
+            // A bracketed group that is done waits here for the operator that joins it.
+            Stack<Expression> groups = new Stack<Expression>();
             // The tokens are in post-order from FilterNode, with keywords pushed and each operator
             // consuming them. Case and match settings are read while building, so later changes
             // need a rebuild.
@@ -361,12 +363,23 @@ namespace LORMEVEL.Lambda
                     // keyword. Otherwise it stops at two below the top, so
                     // nested groups fold into the running expression.
                     int flag = keyword_length == 1 ? processing.Count - 1 : Math.Max(0, processing.Count - 2);
+                    // An operator with no keyword of its own joins the last waiting group to the
+                    // running lambda.
+                    if (keyword_length == 0 && groups.Count > 0)
+                    {
+                        lambda = item.ToLower() == "and" ? Expression.AndAlso(groups.Pop(), lambda) : Expression.OrElse(groups.Pop(), lambda);
+                        continue;
+                    }
+                    // Two new keywords start a new group, so the running lambda waits.
+                    if (keyword_length >= 2 && lambda != null)
+                    {
+                        groups.Push(lambda);
+                        lambda = null;
+                    }
                     switch (item.ToLower())
                     {
                         case "and":
-                            // Everything is folded into one running lambda left to right. Grouping
-                            // from brackets is flattened and not kept as a separate
-                            // sub-expression.
+                            // Keywords are folded into the running lambda left to right.
                             while (processing.Count > flag)
                             {
                                 lambda = AndAlso(lambda, expression, processing.Pop());

@@ -25,8 +25,8 @@ namespace LORMEVEL.Lambda
 
             FilterNode node = new FilterNode();
             // Splits on spaces but keeps text inside single quotes together, so a quoted phrase
-            // stays one term.
-            var datas = Helper.SplitEscape(filter_text, ' ', '\'', false, StringSplitOptions.RemoveEmptyEntries).ToList();
+            // stays one term. The quotes stay until the leaf, so a branch does not split it again.
+            var datas = Helper.SplitEscape(filter_text, ' ', '\'', true, StringSplitOptions.RemoveEmptyEntries).ToList();
             var withSpaceQuery = new List<string>();
             for (int i = 0; i < datas.Count; i++)
             {
@@ -47,7 +47,7 @@ namespace LORMEVEL.Lambda
             int operatorPos = GetOperatorPosition(parsedText, out int tokenSize);
             if (operatorPos < 0)
             {
-                node.Text = parsedText;
+                node.Text = parsedText.Replace("'", string.Empty);
                 return node;
             }
 
