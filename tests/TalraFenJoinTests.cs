@@ -3,7 +3,9 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LORMEVEL.Calc;
+using LORMEVEL.Conversion;
 using LORMEVEL.Models;
+using LORMEVEL.ViewModels;
 using TalraFen;
 using TalraFen.Models;
 using Xunit;
@@ -54,17 +56,39 @@ namespace Tests
 			Assert.Equal("4", arg.Data);
 		}
 
+		static object Field(Form form, string name)
+		{
+			return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+		}
+
 		static DataGridView Grid(Form form, string name)
 		{
-			return (DataGridView)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			return (DataGridView)Field(form, name);
+		}
+
+		static void Call(Form form, string name, params object[] args)
+		{
+			form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
 		}
 
 		[Fact]
 		public void FilterTypesNameTheColumnsTheyIndex()
 		{
 			LORMEVEL.ProjectConfig.CreateProject();
+			LORMEVEL.ProjectConfig.Current.Attributes.Add(new ConversionAttribute { Name = LORMEVEL.Const.ProjectUniqueCodeAttr });
+			LORMEVEL.ProjectConfig.Current.Attributes.Add(new ConversionAttribute { Name = "Floor" });
 			using (var form = new FormEnzan())
 			{
+				var point = new CommonDataModel { Name = "P" };
+				point.Attributes.Upsert(LORMEVEL.Const.ProjectUniqueCodeAttr, "U1");
+				point.Attributes.Upsert("Floor", "F2");
+				var common = (PropertyViewModel<CommonDataModel>)Field(form, "m_common_vm");
+				common.Query.Source = new[] { point }.ToList();
+				common.Filter.IsSelected = true;
+				common.Filter.Index = 6;
+				((TextBox)Field(form, "m_common_query")).Text = "F2";
+				Assert.Single((System.Collections.Generic.List<CommonDataModel>)Field(form, "m_common_list"));
+
 				foreach (FormEnzan.CommonPropertyFilterType type in Enum.GetValues(typeof(FormEnzan.CommonPropertyFilterType)))
 					Assert.Equal(type.ToString(), Grid(form, "dgv_common").Columns[(int)type].DataPropertyName);
 				foreach (FormEnzan.CalcPropertyFilterType type in Enum.GetValues(typeof(FormEnzan.CalcPropertyFilterType)))
@@ -73,6 +97,27 @@ namespace Tests
 				form.Show();
 				pickup.DataSource = new System.ComponentModel.BindingList<PickupDataModel> { new PickupDataModel { IsPickup = true, PickupSpan = PickupTimeSpanModel.GetModels()[0] } };
 				Assert.Equal("", pickup.Rows[0].Cells[(int)FormEnzan.PiciupPropertyFilterType.IsPickupText].FormattedValue);
+			}
+		}
+
+		[Fact]
+		public void FormulaCaretIsKeptOnTheRowShownInAFilteredGrid()
+		{
+			LORMEVEL.ProjectConfig.CreateProject();
+			using (var form = new FormEnzan())
+			{
+				var config = ((LORMEVEL.Pickup.PickupConfig)Field(form, "m_pickup_config")).CalcConfig;
+				config.Points.Add(new CommonDataModel { SystemNo = 1, Code = 2, Span = "1h" });
+				config.Methods[1].MethodText = "[1.2.1h]*2";
+				Call(form, "InitializeCalculateGrid");
+				form.Show();
+				Call(form, "RefreshCalculateView", config.Methods.Skip(1).AsQueryable());
+				var grid = Grid(form, "dgv_calculator");
+				grid.CurrentCell = grid[1, 0];
+				grid.BeginEdit(false);
+				((TextBox)grid.EditingControl).SelectionStart = 3;
+				Call(form, "dgv_calculator_CellLeave", grid, new DataGridViewCellEventArgs(1, 0));
+				Assert.Equal(3, config.Methods[1].SelectionStart);
 			}
 		}
 	}

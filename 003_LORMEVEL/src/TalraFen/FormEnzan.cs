@@ -951,7 +951,7 @@ namespace TalraFen
                 // After an edit, the row's span is recalculated from all methods and then the
                 // whole config is verified. A bad formula raises an exception, which is shown as a
                 // warning and does not undo the edit.
-                m_calculators[e.RowIndex].UpdateSpan(CalcConfig.Methods);
+                m_calculator_list[e.RowIndex].UpdateSpan(CalcConfig.Methods);
                 this.CalcConfig.Verify();
                 //演算グリッドからドラッグした抽出点の名称を更新する
                 RefreshPickupGrid();
@@ -986,7 +986,7 @@ namespace TalraFen
             int start = ((TextBox)dgv_calculator.EditingControl).SelectionStart;
             // The caret position is stored on the item rather than in the editor, so a later drop
             // can insert text at the place where the user left off.
-            m_calculators[e.RowIndex].SelectionStart = start;
+            m_calculator_list[e.RowIndex].SelectionStart = start;
         }
 
         private void dgv_calculator_DragDrop(object sender, DragEventArgs e)
@@ -1010,12 +1010,12 @@ namespace TalraFen
 
                 // The caret saved in CellLeave is restored so that the dropped tag name lands at
                 // that point in the formula.
-                box.SelectionStart = m_calculators[row_index].SelectionStart;
+                box.SelectionStart = m_calculator_list[row_index].SelectionStart;
                 box.SelectedText = item.TagName;
                 dgv_calculator.EndEdit();
                 // The span is updated right away, but the formula is not verified until it is
                 // saved or run.
-                m_calculators[row_index].UpdateSpan(CalcConfig.Methods);
+                m_calculator_list[row_index].UpdateSpan(CalcConfig.Methods);
                 //編集を終了したときはチェックしない、保存の時にやる。
 
                 //演算グリッドからドラッグした抽出点の名称を更新する
@@ -2051,7 +2051,7 @@ namespace TalraFen
             {
                 ProjectConfig config = ProjectConfig.Current;
                 // For example, with a project code m_titlesize is 7. Index 6 gives -1, which is
-                // the project code, and index 7 gives 0, which is the first attribute column.
+                // the project code; an attribute column's Tag is its index in the attributes.
                 int col = index - m_titlesize;
                 if (config.HasProjectCode && col < 0)
                 {
@@ -2059,7 +2059,7 @@ namespace TalraFen
                 }
                 else
                 {
-                    return filter.SetProperty(Text_df.strAttributesProperty(), col, Text_df.strValue());
+                    return filter.SetProperty(Text_df.strAttributesProperty(), (int)dgv_common.Columns[index].Tag, Text_df.strValue());
                 }
             }
 
@@ -2091,7 +2091,7 @@ namespace TalraFen
                 }
                 else
                 {
-                    return filter.SetProperty(Text_df.strAttributesProperty(), col, Text_df.strValue());
+                    return filter.SetProperty(Text_df.strAttributesProperty(), (int)dgv_common.Columns[index].Tag, Text_df.strValue());
                 }
             }
 
