@@ -656,8 +656,8 @@ namespace Arch
 		/// <summary>
 		/// SetForegroundWindow alone may be ignored when the caller does not own the foreground.
 		/// The loop attaches this thread's input to the current foreground window's thread and
-		/// retries. It keeps looping until the handle becomes the foreground window, so it never
-		/// returns if that never happens.
+		/// retries until the handle becomes the foreground window, or stops when a retry is
+		/// refused, as for an invalid handle.
 		/// </summary>
 		public static void Windowを確実に前面に出す(IntPtr handle)
 		{
@@ -673,10 +673,11 @@ namespace Arch
 				uint appThreadId = User32.GetWindowThreadProcessId(User32.GetForegroundWindow(), out prs);
 				User32.AttachThreadInput(foreThreadId, appThreadId, true);
 				User32.SetWindowPos(handle, Const.HWND_TOP, 0, 0, 0, 0, SWP_NOMOVE | SWP_NOSIZE);
-				User32.SetForegroundWindow(handle);
+				bool activated = User32.SetForegroundWindow(handle);
 				// Input is detached again on every pass so the two threads' input queues are not
 				// left shared.
 				User32.AttachThreadInput(foreThreadId, appThreadId, false);
+				if (!activated) break;
 			}
 		}
 

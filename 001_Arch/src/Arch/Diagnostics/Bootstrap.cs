@@ -300,10 +300,13 @@ namespace Arch.Diagnostics
 				WinApi.User32.SetWindowPos(handle, WinApi.Const.HWND_TOP, 0, 0, 0, 0, WinApi.Const.SWP_NOMOVE | WinApi.Const.SWP_NOSIZE);
 				
 				//ウィンドウをアクティブにする
-				WinApi.User32.SetForegroundWindow(handle);
+				bool activated = WinApi.User32.SetForegroundWindow(handle);
 				
 				//入力操作の取得を許可を元に戻す
 				WinApi.User32.AttachThreadInput(foreThread, appThread, false);
+				
+				//入力を受けてもアクティブにできないウィンドウは、繰り返してもならない
+				if (!activated) break;
 			}
 		}
 		
